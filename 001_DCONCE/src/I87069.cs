@@ -1,0 +1,80 @@
+using System;
+
+namespace DCONCE
+{
+    public partial class Dcon
+    {
+        /// <summary>
+        /// 8-bit digital output module: byte write, single-bit write and read-back.
+        /// </summary>
+        public class i87069
+        {
+            /// <summary>
+            /// For I-87069,The function is used to turn on/turn off the Digital Output
+            /// channel while the channel is set as digital output. The 8 bits corresponds
+            /// to the Digital Output Channels.
+            /// </summary>
+            public static System.UInt16 DO_8(byte ComPort, byte address, byte cdata, byte CheckSum, UInt16 TimeOut)
+            {
+
+                wBuf[0] = (System.UInt16)ComPort;
+                wBuf[1] = (System.UInt16)address;
+                wBuf[2] = 0x87069;
+                wBuf[3] = (System.UInt16)CheckSum;
+                wBuf[4] = (System.UInt16)TimeOut;
+                // Bit n of cdata drives output channel n; 0x10 switches on only channel 4.
+                wBuf[5] = (System.UInt16)cdata;
+                wBuf[6] = 0x00;
+
+                return (I87K.DigitalOut_87K(wBuf, fBuf, szSend, szReceive));
+
+            }//DO_8 
+
+            /// <summary>
+            /// For I-87069,This function is used to turn on/turn off the specified Digital
+            /// Output channel while the channel is set as digital output.
+            /// </summary>
+            public static System.UInt16 DO_Bit(byte ComPort, byte address, byte channel, byte on_off, byte CheckSum, UInt16 TimeOut)
+            {
+
+                // This single-bit write also zeroes slot 5 before filling the channel and on/off
+                // slots.
+                wBuf[0] = (System.UInt16)ComPort;
+                wBuf[1] = (System.UInt16)address;
+                wBuf[2] = 0x87069;
+                wBuf[3] = (System.UInt16)CheckSum;
+                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[5] = 0x00;
+                wBuf[6] = 0x00;
+                wBuf[7] = (System.UInt16)channel;
+                wBuf[8] = (System.UInt16)on_off;
+
+                return (I87K.DigitalBitOut_87K(wBuf, fBuf, szSend, szReceive));
+
+            }//DO_Bit 
+
+            /// <summary>
+            /// For I-87069,This function reads back the states of the Digital Output Channels.
+            /// </summary>
+            public static System.UInt16 DigitalOutReadBack(byte ComPort, byte address, byte CheckSum, UInt16 TimeOut, out System.Byte DigitalValue)
+            {
+                // Slot 5 is left for the result of the read-back.
+                wBuf[0] = (System.UInt16)ComPort;
+                wBuf[1] = (System.UInt16)address;
+                wBuf[2] = 0x87069;
+                wBuf[3] = (System.UInt16)CheckSum;
+                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[6] = 0x00;
+
+                errorCode =I87K.DigitalOutReadBack_87K(wBuf, fBuf, szSend, szReceive);
+
+                // The read-back state is truncated to a byte; bit n is output channel n.
+                DigitalValue = (System.Byte)wBuf[5];
+
+                return errorCode;
+
+            }//DigitalOutReadBack 
+
+        }
+    }
+}
