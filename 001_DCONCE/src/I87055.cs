@@ -9,7 +9,7 @@ namespace DCONCE
         /// Each method here fills the shared wBuf slots, calls one I87K routine, and copies any
         /// result out of wBuf or fBuf before returning.
         /// </summary>
-        public class i87055
+        public partial class i87055
         {
             /// <summary>
             /// For I-87055, This function clears the count of the specified channel on the module.
