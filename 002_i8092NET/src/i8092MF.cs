@@ -126,13 +126,8 @@ namespace i8092_NET
 		public static extern void i8092MF_STOP_SLOWLY(byte cardNo, ushort axis);
 		[global::System.Runtime.InteropServices.DllImport("I8092.dll", EntryPoint = "i8092MF_STOP_SUDDENLY")]
 		public static extern void i8092MF_STOP_SUDDENLY(byte cardNo, ushort axis);
-		/// <summary>
-		/// The entry point carries the i8094MF prefix while the rest of the class uses i8092MF. It
-		/// is still loaded from I8092.dll. Renaming the EntryPoint string to match the other
-		/// methods would change which export is looked up.
-		/// </summary>
-		[global::System.Runtime.InteropServices.DllImport("I8092.dll", EntryPoint = "i8094MF_AUTO_HOME")]
-		public static extern byte i8094MF_AUTO_HOME(byte cardNo, ushort axis, ushort nStep1, ushort nStep2, ushort nStep3, ushort nStep4, int lOffset, uint dwV, uint dwHV, int lBack);
+		[global::System.Runtime.InteropServices.DllImport("I8092.dll", EntryPoint = "i8092MF_AUTO_HOME")]
+		public static extern byte i8092MF_AUTO_HOME(byte cardNo, ushort axis, ushort nStep1, ushort nStep2, ushort nStep3, ushort nStep4, int lOffset, uint dwV, uint dwHV, int lBack);
 		[global::System.Runtime.InteropServices.DllImport("I8092.dll", EntryPoint = "i8092MF_SEARCH_NHOME")]
 		public static extern byte i8092MF_SEARCH_NHOME(byte cardNo, ushort axis, ushort nDir, uint v, int lBack);
 		[global::System.Runtime.InteropServices.DllImport("I8092.dll", EntryPoint = "i8092MF_SEARCH_HOME")]
