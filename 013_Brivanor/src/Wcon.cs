@@ -37,14 +37,14 @@ namespace Brivanor
 			//******************************************
 			//         Function Caller C#                                      
 			//******************************************
+			[DllImport("BrivanorSDK.dll", CharSet = CharSet.Unicode)]
+			public static extern void GetOSversion([In, Out] char[] lpVersion);
+			[DllImport("BrivanorSDK.dll", CharSet = CharSet.Unicode)]
+			public static extern void GetSDKversion([In, Out] char[] lpVersion);
 			[DllImport("BrivanorSDK.dll")]
-			public static extern void GetOSversion(Array lpVersion);
+			public static extern Int16 GetNameOfModule(Int32 slot, byte[] string1);
 			[DllImport("BrivanorSDK.dll")]
-			public static extern void GetSDKversion(Array lpVersion);
-			[DllImport("BrivanorSDK.dll")]
-			public static extern Int16 GetNameOfModule(Int32 slot, Array string1);
-			[DllImport("BrivanorSDK.dll")]
-			public static extern Int16 GetSystemSerialNumber(Array string1);
+			public static extern Int16 GetSystemSerialNumber(byte[] string1);
 
 			[DllImport("BrivanorSDK.dll")]
 			public static extern byte IoReadByte(uint address);
