@@ -262,9 +262,8 @@ namespace DCONCE
                 wBuf[4] = TimeOut;
                 wBuf[5] = channel;
                 wBuf[6] = 0;
-                // This method puts 0 in index 7 instead of the slot argument, so slot is accepted
-                // but never sent.
-                wBuf[7] = 0;
+                // Index 7 carries the slot, as in the other 8K calls.
+                wBuf[7] = slot;
 
                 errorCode = I8000.ReadConfigurationStatus_8K(wBuf, fBuf, szSend, szReceive);
                 // Status needs at least two elements, or the writes below throw
