@@ -1,3 +1,4 @@
+using System.Text;
 using DCONCE;
 using Xunit;
 
@@ -155,5 +156,18 @@ public class DconTests
         uint[] status = new uint[2];
         Dcon.i8024.ReadConfigurationStatus(P, 0x1B, 3, 0, CS, TO, status);
         Assert.Equal(0x8024u, status[0]);
+    }
+
+    [Fact]
+    public void UartCommandSentOnAnOpenPortComesBackWithItsChecksum()
+    {
+        byte[] reply = new byte[32];
+        ushort t = 1;
+        Assert.NotEqual(0, Dcon.UART.Send_Cmd(6, Encoding.ASCII.GetBytes("$01M\0"), 1));
+        Assert.Equal(0, Dcon.UART.Open_Com(6, 9600, 8, 0, 1));
+        Assert.Equal(0, Dcon.UART.Send_Receive_Cmd(6, Encoding.ASCII.GetBytes("$01M\0"), reply, 100, 1, ref t));
+        Assert.Equal("$01MD2", Encoding.ASCII.GetString(reply, 0, 6));
+        Assert.Equal(0, reply[6]);
+        Assert.True(Dcon.UART.Close_Com(6));
     }
 }

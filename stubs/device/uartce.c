@@ -1,8 +1,8 @@
 /* Stand-in for UARTCE.dll (the serial ports): settings kept per port, and a loopback byte queue
-   per port, so what is sent on a port is received on it. The callers' declarations pass no command
-   text or data buffer, so a command is empty (its checksum "00" when asked, then CR) and binary
-   data are zero bytes. Status: 0 = done, 1 = port not open, 2 = timeout (fewer bytes queued than
-   asked), 3 = negative length; the elapsed time reported is 0 (or the timeout). */
+   per port, so what is sent on a port is received on it: a command is its text, its checksum (two
+   hex digits) when asked, then CR; a received command is the text up to CR. Status: 0 = done,
+   1 = port not open, 2 = timeout (fewer bytes queued than asked), 3 = negative length; the elapsed time reported is 0 (or the timeout). */
+#include <stdio.h>
 #include <string.h>
 #include "device.h"
 
@@ -48,39 +48,47 @@ EXPORT int32_t Close_Com(uint8_t p)
     return was;
 }
 
-EXPORT uint16_t Send_Cmd(uint8_t p, uint16_t chksum)
+EXPORT uint16_t Send_Cmd(uint8_t p, const uint8_t *cmd, uint16_t chksum)
 {
+    char sum[3];
+    int n = strlen((const char *)cmd), s = 0;
     if (!com[p].open) return NOT_OPEN;
-    push(p, chksum ? "00\r" : "\r", chksum ? 3 : 1);
+    push(p, cmd, n);
+    for (int i = 0; i < n; i++) s += cmd[i];
+    snprintf(sum, sizeof sum, "%02X", s & 0xFF);
+    if (chksum) push(p, sum, 2);
+    push(p, "\r", 1);
     return DONE;
 }
-EXPORT uint16_t Receive_Cmd(uint8_t p, uint16_t timeout, uint16_t chksum, uint16_t *t)
+EXPORT uint16_t Receive_Cmd(uint8_t p, uint8_t *result, uint16_t timeout, uint16_t chksum, uint16_t *t)
 {
     if (!com[p].open) return NOT_OPEN;
     uint8_t *cr = memchr(com[p].q, '\r', com[p].len);
     *t = cr ? 0 : timeout;
     if (!cr) return TIMEOUT;
+    memcpy(result, com[p].q, cr - com[p].q);
+    result[cr - com[p].q] = 0;
     pop(p, cr - com[p].q + 1);
     return DONE;
 }
-EXPORT uint16_t Send_Receive_Cmd(uint8_t p, uint16_t timeout, uint16_t chksum, uint16_t *t)
+EXPORT uint16_t Send_Receive_Cmd(uint8_t p, const uint8_t *cmd, uint8_t *result, uint16_t timeout, uint16_t chksum, uint16_t *t)
 {
-    uint16_t r = Send_Cmd(p, chksum);
-    return r ? r : Receive_Cmd(p, timeout, chksum, t);
+    uint16_t r = Send_Cmd(p, cmd, chksum);
+    return r ? r : Receive_Cmd(p, result, timeout, chksum, t);
 }
-EXPORT uint16_t Send_Binary(uint8_t p, int16_t n)
+EXPORT uint16_t Send_Binary(uint8_t p, const uint8_t *data, int16_t n)
 {
-    static const uint8_t zeros[512];
     if (!com[p].open) return NOT_OPEN;
     if (n < 0) return BAD_LENGTH;
-    push(p, zeros, n > 512 ? 512 : n);
+    push(p, data, n);
     return DONE;
 }
-EXPORT uint16_t Receive_Binary(uint8_t p, uint16_t timeout, uint16_t n, uint16_t *t)
+EXPORT uint16_t Receive_Binary(uint8_t p, uint8_t *result, uint16_t timeout, uint16_t n, uint16_t *t)
 {
     if (!com[p].open) return NOT_OPEN;
     *t = com[p].len < n ? timeout : 0;
     if (com[p].len < n) return TIMEOUT;
+    memcpy(result, com[p].q, n);
     pop(p, n);
     return DONE;
 }
