@@ -1,0 +1,10 @@
+namespace Uninstall_USB_Ralrelia
+{
+    static class Program
+    {
+        static void Main()
+        {
+            Reset.ResetPocketPC();
+        }
+    }
+}
