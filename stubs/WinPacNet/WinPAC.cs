@@ -36,7 +36,11 @@ namespace WinPacNet
             string key = i < 0 ? "" : rest.Substring(0, i);
             value = rest.Substring(i + 1);
             if (key.Length == 0) return root;
-            return create ? root.CreateSubKey(key) : root.OpenSubKey(key, true);
+            RegistryKey k = create ? root.CreateSubKey(key) : root.OpenSubKey(key, true);
+            // Value names on the device are case-insensitive (Mono's are not): use the stored spelling.
+            string v = value;
+            if (k != null) value = Array.Find(k.GetValueNames(), n => string.Equals(n, v, StringComparison.OrdinalIgnoreCase)) ?? v;
+            return k;
         }
 
         static RegistryKey OpenKey(string keyPath, bool create)

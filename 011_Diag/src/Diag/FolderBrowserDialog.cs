@@ -9,59 +9,11 @@ namespace Diag
 	/// </summary>
 	public partial class FolderBrowserDialog : CommonDialog
 	{
-		/// <summary>
-		/// Picks the picker size from the hardware ID: IDs starting with "VP35" get
-		/// FolderBrowserForm(25, 50), all others get (50, 100).
-		/// </summary>
-		public FolderBrowserDialog()
-		{
-            String hw_id;
+		private FolderBrowserForm m_dialog;
 
-            hw_id = Info.ReadHardwareID();
-            // IndexOf over the first 4 characters returning 0 means the ID starts with "VP35".
-            if (hw_id.IndexOf("VP35", 0, 4) == 0) //ViewPAC
-                m_dialog = new FolderBrowserForm(25, 50);
-            else     //WinPAC。或電箱
-                m_dialog = new FolderBrowserForm(50, 100);
-         }
-
-		/// <summary>
-		/// Show Folder Browser Dialog
-		/// </summary>
-		public DialogResult ShowDialog()
+		protected override bool RunDialog(IntPtr hwndOwner)
 		{
-			return m_dialog.ShowDialog();
+			return m_dialog.ShowDialog() == DialogResult.OK;
 		}
-
-		public void Reset()
-		{
-			m_dialog.Reset();
-		}
-
-		/// <summary>
-		/// Get selected path.
-		/// </summary>
-		public string SelectedPath
-		{
-			get 
-			{
-				// 從 9 開始算，是因為取得在資料夾路徑前面會串入 ConvertSpecialDir2Virtual() 傳出值。
-				return m_dialog.SelectedPath.Substring(9);
-			}
-			set
-			{
-				// Stored as given, without adding back the 9-character prefix.
-				m_dialog.SelectedPath = value;
-			}
-		}
-
-		/// <summary>
-		/// When use FolderBrowserDialog in .NET Compact Framework, must be Dispose it.
-		/// </summary>
-		public void Dispose()
-		{
-			m_dialog.Dispose();
-		}
-
 	}
 }

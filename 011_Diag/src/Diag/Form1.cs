@@ -49,7 +49,7 @@ namespace Diag
 
         static bool FindReg(string KeyName)
         {
-            return PACNET.PAC_Reg.RegKeyExist(KeyName);
+            return WinPacNet.WinPAC.pac_RegKeyExist(KeyName);
         }
 
         static string GetReg(string KeyName, int Length)
@@ -58,7 +58,7 @@ namespace Diag
             sBuff = new string(' ', 256);
             // The size passed is Length << 2, so 64 gives 256, the length of the space-filled
             // buffer that is returned.
-            PACNET.PAC_Reg.RegGetString(KeyName, sBuff, (uint)(Length << 2));
+            WinPacNet.WinPAC.pac_RegGetString(KeyName, sBuff, (uint)(Length << 2));
             return sBuff;
         }
     }
@@ -303,7 +303,7 @@ namespace Diag
         {
             string sBuff;
             sBuff = new string(' ', 256);
-            PACNET.PAC_Reg.RegGetString(KeyName, sBuff, (uint)(Length << 2));
+            WinPacNet.WinPAC.pac_RegGetString(KeyName, sBuff, (uint)(Length << 2));
             return sBuff;
         }
 
@@ -314,7 +314,7 @@ namespace Diag
         {
             uint uiRst;
             uiRst = 0;
-            uiRst = PACNET.PAC_Reg.RegGetDWORD(KeyName);
+            uiRst = WinPacNet.WinPAC.pac_RegGetDWORD(KeyName);
             return uiRst;
         }
 
@@ -323,14 +323,14 @@ namespace Diag
             string assignstr;
             assignstr = assignStr;
             // For "LAN1" with Length 4 the size passed is 4 << 2 = 16.
-            PACNET.PAC_Reg.RegSetString(KeyName, assignstr, (uint)(Length << 2));
+            WinPacNet.WinPAC.pac_RegSetString(KeyName, assignstr, (uint)(Length << 2));
         }
 
         void SetReg(string KeyName, uint Val)
         {
             uint val;
             val = Val;
-            PACNET.PAC_Reg.RegSetDWORD(KeyName, val);
+            WinPacNet.WinPAC.pac_RegSetDWORD(KeyName, val);
         }
 
         /// <summary>
@@ -650,8 +650,10 @@ namespace Diag
             }
             tn.Nodes.Clear();
 
-            foreach (string dirInfo in Directory.GetDirectories(strBaseFullPath))
+            foreach (string dirPath in Directory.GetDirectories(strBaseFullPath))
             {
+                // Mono joins the entries with '/' ("\/etc" at the root, read as a UNC path): back to the device's form.
+                string dirInfo = strBaseFullPath.TrimEnd('\\') + @"\" + Path.GetFileName(dirPath);
                 TreeNode sTn = new TreeNode();
                 sTn.Text = dirInfo.Substring(dirInfo.LastIndexOf(@"\") + 1, dirInfo.Length - dirInfo.LastIndexOf(@"\") - 1);
                 DirectoryInfo dif = new DirectoryInfo(dirInfo);
@@ -728,7 +730,7 @@ namespace Diag
             return m_dialog.ShowDialog();
         }
 
-        public void Reset()
+        public override void Reset()
         {
             m_dialog.Reset();
         }
