@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Threading;
 using Microsoft.Win32;
-using Microsoft.WindowsCE.Forms;
 using WinPacNet;
 
 namespace WINPAC_270_Utility

@@ -38,7 +38,7 @@ namespace WINPAC_270_Utility
         [DllImport("WINPAC_Utility.dll", EntryPoint = "_pac_get_memory_info")]
         public extern static bool GetMemoryInfo(ref uint PageSize, ref uint TotPages, ref uint StoreUsed, ref uint RamUsed, ref uint StorePages);
 
-        [DllImport("WINPAC_Utility.dll", EntryPoint = "_pac_get_module_name")]
+        [DllImport("WINPAC_Utility.dll", EntryPoint = "_pac_get_module_name", CharSet = CharSet.Unicode)]
         public extern static int pac_GetModuleName(Byte slot, string strName);
 
         [DllImport("WINPAC_Utility.dll")]
@@ -67,10 +67,10 @@ namespace WINPAC_270_Utility
         public extern static int _GetCPUID();
         private String[] strBatteryState = new string[2];
 
-        [DllImport("WINPAC_Utility.dll", EntryPoint = "_pac_GetOSBuild_DATE_TIME")]
+        [DllImport("WINPAC_Utility.dll", EntryPoint = "_pac_GetOSBuild_DATE_TIME", CharSet = CharSet.Unicode)]
         public extern static void _GetOSBuild_DATE_TIME(byte[] os_version, string wsos_version);
 
-        [DllImport("WINPAC_Utility.dll", EntryPoint = "_pac_GetEbootBuild_DATE_TIME")]
+        [DllImport("WINPAC_Utility.dll", EntryPoint = "_pac_GetEbootBuild_DATE_TIME", CharSet = CharSet.Unicode)]
         public extern static void _GetEbootBuild_DATE_TIME(byte[] eboot_version, string wseboot_version);
 
         [DllImport("WINPAC_Utility.dll", CharSet = CharSet.Auto)]

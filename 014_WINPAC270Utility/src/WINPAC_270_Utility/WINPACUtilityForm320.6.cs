@@ -4,7 +4,7 @@ using Microsoft.Win32;              /* for registry */
 
 namespace WINPAC_270_Utility
 {
-    public partial class WINPACUtilityForm640 : Form
+    public partial class WINPACUtilityForm320 : Form
     {
         static uint gPageSize = 0;
         static bool bShowBattery1 = true;
