@@ -15,8 +15,13 @@ namespace WINPAC_270_Utility
 			label.Dock = DockStyle.Fill;
 			label.TextAlign = ContentAlignment.MiddleCenter;
 			label.Text = "WinPAC Utility\nVersion " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
+			Button ok = new Button();
+			ok.Dock = DockStyle.Bottom;
+			ok.Text = "OK";
+			ok.Click += delegate { Close(); };
 			Controls.Add(label);
-			ClientSize = new Size(240, 80);
+			Controls.Add(ok);
+			ClientSize = new Size(240, 100);
 			Text = "About";
 		}
 	}

@@ -38,6 +38,7 @@ namespace WINPAC_270_Utility
 				MessageBox.Show("Export the Registry OK!");
 			else
 				MessageBox.Show("Export the Registry failed!");
+			Close();
 		}
 	}
 }
