@@ -6,6 +6,7 @@ using System.Data ;
 using Microsoft.Win32;
 using System.Text.RegularExpressions;
 using WinPacNet;
+using FolderBrowserDialog = Diag.FolderBrowserDialog;
 
 namespace WINPAC_270_Utility
 {

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Text;
 using WinPacNet;
+using FolderBrowserDialog = Diag.FolderBrowserDialog;
 using System.Text.RegularExpressions;
 
 namespace WINPAC_270_Utility
