@@ -23,11 +23,16 @@ EXPORT int32_t DeactivateDevice(void *device)
 }
 
 /* The running program's own path (module NULL): under Mono the process image is mono, so it is the
-   first .exe on the command line. Returns the length, 0 on failure. */
+   first .exe on the command line, or, for a program hosted by another one (a test run), the .exe
+   named in DEVICE_PROGRAM. Returns the length, 0 on failure. */
 EXPORT uint32_t GetModuleFileName(void *module, char *name, int32_t size)
 {
     char cmd[4096], path[4096];
     if (module != NULL || size <= 0) return 0;
+    if (getenv("DEVICE_PROGRAM")) {
+        snprintf(name, size, "%s", getenv("DEVICE_PROGRAM"));
+        return strlen(name);
+    }
     FILE *f = fopen("/proc/self/cmdline", "r");
     if (!f) return 0;
     size_t n = fread(cmd, 1, sizeof cmd - 1, f);
