@@ -48,12 +48,41 @@ namespace WINPAC_270_Utility
 					this.textBoxDNS.Text = "";          
 				}
 			}                   
+			const string REG_IP2 = "HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp";
+			System.UInt32 Dhcp2Enabled = GetReg(REG_IP2 +"\\EnableDHCP");
+			if (Dhcp2Enabled == 0)
+			{
+				rbnDirAssign_IP2.Checked = true;
+				this.txtLAN2_IP.Text  = GetReg(REG_IP2 + "\\IpAddress", 64);
+				this.txtLAN2_Mask.Text = GetReg(REG_IP2 + "\\Subnetmask" , 64);
+				this.txtLAN2_Gateway.Text = GetReg(REG_IP2 + "\\DefaultGateway" , 64);
+				this.txtLAN2_DNS.Text = GetReg(REG_IP2 + "\\DNS", 64);
+			}
+			else if (Dhcp2Enabled == 1)
+			{
+				string StrTemp = new string(' ', 32);
+				rbnUseDHCP_IP2.Checked = true;
+				bool b= WinPAC.pac_RegGetString( REG_IP2 + "\\DhcpIpAddress", StrTemp, 64);
+				if (b)
+				{
+					this.txtLAN2_IP.Text  = GetReg(REG_IP2 + "\\DhcpIpAddress", 64);
+					this.txtLAN2_Mask.Text = GetReg(REG_IP2 + "\\DhcpSubnetmask" , 64);
+					this.txtLAN2_Gateway.Text = GetReg(REG_IP2 + "\\DhcpDefaultGateway" , 64);
+					this.txtLAN2_DNS.Text = GetReg(REG_IP2 + "\\DhcpDNS", 64);
+				}
+				else
+				{
+					this.txtLAN2_IP.Text  ="";
+					this.txtLAN2_Mask.Text ="";
+					this.txtLAN2_Gateway.Text ="";
+					this.txtLAN2_DNS.Text = "";
+				}
+			}
 			int moduleType = 0;
 			TextBox[] textBoxS = new TextBox[3]{txt8135S0, txt8135S1, txt8135S2};
 
-			// textBoxS has only 3 entries, so this loop expects pac_GetSlotCount() to return at
-			// most 3. A fourth slot would index past the array.
-			for (int i=0; i < WinPAC.pac_GetSlotCount(); i++)
+			// textBoxS has only 3 entries, so only the first three slots get a label.
+			for (int i=0; i < WinPAC.pac_GetSlotCount() && i < textBoxS.Length; i++)
 			{
 				string strName = new string (' ', 30);
 				moduleType = pac_GetModuleName((byte)i, strName);
@@ -119,9 +148,7 @@ namespace WINPAC_270_Utility
 					{
 						this.txt8135_IP.Text  = GetReg(REG_8135_IP + "\\DhcpIpAddress", 64);
 						this.txt8135_Mask.Text = GetReg(REG_8135_IP + "\\DhcpSubnetmask" , 64);
-						// Unlike the other three fields, the gateway is read from DefaultGateway
-						// and not from DhcpDefaultGateway.
-						this.txt8135_Gateway.Text = GetReg(REG_8135_IP + "\\DefaultGateway" , 64);
+						this.txt8135_Gateway.Text = GetReg(REG_8135_IP + "\\DhcpDefaultGateway" , 64);
 						this.txt8135_DNS.Text = GetReg(REG_8135_IP + "\\DhcpDNS", 64);
 					} 
 					else

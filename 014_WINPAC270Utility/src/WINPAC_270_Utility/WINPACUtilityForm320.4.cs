@@ -651,9 +651,8 @@ namespace WINPAC_270_Utility
 				else					SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DNS", "",User_PWD_len);
 			}
 			else if( rbnUseDHCP_IP.Checked == true ) {
-				// In DHCP mode the static TCP/IP values are removed first, then EnableDHCP is set
-				// to 1.
-				WinPAC.pac_RegDeleteValue ( @"HKEY_LOCAL_MACHINE\Comm\8135\Parms\TcpIp" );
+				// In DHCP mode the static DNS is removed first, then EnableDHCP is set to 1.
+				WinPAC.pac_RegDeleteValue ( @"HKEY_LOCAL_MACHINE\Comm\8135\Parms\TcpIp\DNS" );
 				SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\EnableDHCP",1);
 			}
 			// Convert.ToInt16 throws FormatException if cmb8135Slot.Text is empty or not a number.

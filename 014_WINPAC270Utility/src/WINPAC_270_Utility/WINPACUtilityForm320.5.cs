@@ -81,7 +81,7 @@ namespace WINPAC_270_Utility
 			}
 			else if (rbnUseDHCP_IP2.Checked ){
 				
-				WinPAC.pac_RegDeleteValue("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp");
+				WinPAC.pac_RegDeleteValue("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DNS");
 				SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\EnableDHCP", 1);
 
 			}			
