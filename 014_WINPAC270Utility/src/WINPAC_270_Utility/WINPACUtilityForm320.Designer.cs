@@ -723,19 +723,21 @@ namespace WINPAC_270_Utility
             this.checkBoxAutoHide.Name = "checkBoxAutoHide";
             this.checkBoxAutoHide.Size = new Size(130, 20);
             this.checkBoxAutoHide.Text = "Auto hide";
-            this.checkBoxAutoHide.CheckStateChanged += new System.EventHandler(this.checkBoxAutoHide_CheckStateChanged);
+            // The check boxes' CheckStateChanged handlers are wired to CheckedChanged: the device raises
+            // CheckStateChanged also when code sets Checked (the handlers rely on it), Mono does not.
+            this.checkBoxAutoHide.CheckedChanged += new System.EventHandler(this.checkBoxAutoHide_CheckStateChanged);
 
             this.checkBoxOnTop.Location = new Point(455, 126);
             this.checkBoxOnTop.Name = "checkBoxOnTop";
             this.checkBoxOnTop.Size = new Size(150, 20);
             this.checkBoxOnTop.Text = "Always on top";
-            this.checkBoxOnTop.CheckStateChanged += new System.EventHandler(this.checkBoxOnTop_CheckStateChanged);
+            this.checkBoxOnTop.CheckedChanged += new System.EventHandler(this.checkBoxOnTop_CheckStateChanged);
 
             this.checkBoxemptydesktop.Location = new Point(320, 150);
             this.checkBoxemptydesktop.Name = "checkBoxemptydesktop";
             this.checkBoxemptydesktop.Size = new Size(280, 20);
             this.checkBoxemptydesktop.Text = "Empty desktop at start-up";
-            this.checkBoxemptydesktop.CheckStateChanged += new System.EventHandler(this.checkBoxemptydesktop_CheckStateChanged_1);
+            this.checkBoxemptydesktop.CheckedChanged += new System.EventHandler(this.checkBoxemptydesktop_CheckStateChanged_1);
 
             this.labelSR5.Location = new Point(8, 190);
             this.labelSR5.Name = "labelSR5";
@@ -801,7 +803,7 @@ namespace WINPAC_270_Utility
             this.chk8135Enable.Name = "chk8135Enable";
             this.chk8135Enable.Size = new Size(200, 20);
             this.chk8135Enable.Text = "Enable I-8135";
-            this.chk8135Enable.CheckStateChanged += new System.EventHandler(this.chk8135Enable_CheckStateChanged_1);
+            this.chk8135Enable.CheckedChanged += new System.EventHandler(this.chk8135Enable_CheckStateChanged_1);
 
             this.tabControl_LAN.Controls.Add(this.tabPage1);
             this.tabControl_LAN.Controls.Add(this.tabPage2);
@@ -1876,13 +1878,13 @@ namespace WINPAC_270_Utility
             this.checkNSA.Name = "checkNSA";
             this.checkNSA.Size = new Size(125, 20);
             this.checkNSA.Text = "MSA1... names";
-            this.checkNSA.CheckStateChanged += new System.EventHandler(this.checkNSA_CheckStateChanged_1);
+            this.checkNSA.CheckedChanged += new System.EventHandler(this.checkNSA_CheckStateChanged_1);
 
             this.checkCOM.Location = new Point(500, 74);
             this.checkCOM.Name = "checkCOM";
             this.checkCOM.Size = new Size(125, 20);
             this.checkCOM.Text = "COM6... names";
-            this.checkCOM.CheckStateChanged += new System.EventHandler(this.checkCOM_CheckStateChanged_1);
+            this.checkCOM.CheckedChanged += new System.EventHandler(this.checkCOM_CheckStateChanged_1);
 
             this.btnSlotScan.Location = new Point(500, 110);
             this.btnSlotScan.Name = "btnSlotScan";
@@ -2145,7 +2147,7 @@ namespace WINPAC_270_Utility
             this.chkF6_APPath.Name = "chkF6_APPath";
             this.chkF6_APPath.Size = new Size(70, 20);
             this.chkF6_APPath.Text = "Enable";
-            this.chkF6_APPath.CheckStateChanged += new System.EventHandler(this.chkF6_APPath_CheckStateChanged_1);
+            this.chkF6_APPath.CheckedChanged += new System.EventHandler(this.chkF6_APPath_CheckStateChanged_1);
 
             this.txtF6_APPath.Location = new Point(115, 170);
             this.txtF6_APPath.Name = "txtF6_APPath";
@@ -2161,7 +2163,7 @@ namespace WINPAC_270_Utility
             this.chkF6Backlight.Name = "chkF6Backlight";
             this.chkF6Backlight.Size = new Size(250, 20);
             this.chkF6Backlight.Text = "Use F6 as the backlight key";
-            this.chkF6Backlight.CheckStateChanged += new System.EventHandler(this.chkF6Backlight_CheckStateChanged);
+            this.chkF6Backlight.CheckedChanged += new System.EventHandler(this.chkF6Backlight_CheckStateChanged);
 
             this.btnKeySet.Location = new Point(115, 228);
             this.btnKeySet.Name = "btnKeySet";
