@@ -10,7 +10,7 @@ using WINPAC_270_Utility;
 using Xunit;
 
 // 014 WINPAC utility: WINPACUtilityForm320 as Program creates it, on the seeded stand-in device.
-public class UtilityTests
+public partial class UtilityTests
 {
     // The form shown (Load runs); the message boxes Load showed are returned.
     static WINPACUtilityForm320 Open(out List<string> shown)
@@ -48,11 +48,11 @@ public class UtilityTests
         return shown;
     }
 
-    static void Select(WINPACUtilityForm320 f, string page)
+    // Selects the page (its loader runs); the message boxes it showed are returned.
+    static List<string> Select(WINPACUtilityForm320 f, string page)
     {
         TabControl tabs = Forms.Get<TabControl>(f, "tabControl");
-        tabs.SelectedTab = Forms.Get<TabPage>(f, page);
-        Forms.Run(() => Application.DoEvents());
+        return Forms.Run(() => { tabs.SelectedTab = Forms.Get<TabPage>(f, page); Application.DoEvents(); });
     }
 
     static string Text(WINPACUtilityForm320 f, string box) { return Forms.Get<TextBox>(f, box).Text.Split('\0')[0]; }
@@ -92,6 +92,7 @@ public class UtilityTests
     [Fact]
     public void FtpAccountsAreStoredWithTheirCrcAndReadBackAfterARestart()
     {
+        File.Delete(Path.Combine(Device.State, "eeprom.bin"));
         using (WINPACUtilityForm320 f = Open())
         {
             Select(f, "tabPageFTP");
