@@ -68,13 +68,16 @@ public class ConfigurationTests
     [Fact]
     public void CheckingWithLessThanFiveMinutesOrNoNumberWarnsAndUnchecks()
     {
-        using (Diag.Form1 f = Open(60000, 1800000))
+        // Stopped by the short recovery interval, refresh still 5 minutes: the unchecking writes 60000.
+        using (Diag.Form1 f = Open(300000, 60000))
         {
             TextBox minutes = Forms.Get<TextBox>(f, "txtAutoupdateFrequency");
             CheckBox box = Forms.Get<CheckBox>(f, "ckBAutoupdate");
             minutes.Text = "4";
             Assert.Equal(new[] { "The system time update refresh can not small than 5 minute." }, Forms.Run(() => box.CheckState = CheckState.Checked));
             Assert.False(box.Checked);
+            Assert.Equal(60000, Refresh());
+            Assert.Equal("Auto update stopped", Forms.Get<Label>(f, "labmessage").Text);
             minutes.Text = "five";
             Assert.Contains("format", Assert.Single(Forms.Run(() => box.CheckState = CheckState.Checked)));
             Assert.False(box.Checked);
@@ -83,11 +86,12 @@ public class ConfigurationTests
     }
 
     [Fact]
-    public void UncheckingWritesOneMinuteAndShowsStopped()
+    public void AKeyInTheMinutesBoxSwitchesAutoUpdateOffWritingOneMinute()
     {
-        using (Diag.Form1 f = Open(600000, 1800000))
+        using (Diag.Form1 f = Open(2400000, 1800000))
         {
-            Forms.Get<CheckBox>(f, "ckBAutoupdate").CheckState = CheckState.Unchecked;
+            Forms.Call(f, "txtAutoupdateFrequency_KeyDown", new KeyEventArgs(Keys.D5));
+            Assert.False(Forms.Get<CheckBox>(f, "ckBAutoupdate").Checked);
             Assert.Equal(60000, Refresh());
             Assert.Equal("Auto update stopped", Forms.Get<Label>(f, "labmessage").Text);
             Assert.False(Forms.Get<Button>(f, "SyncTime").Enabled);

@@ -13,9 +13,9 @@ public static class Forms
 
     public static T Get<T>(object form, string field) { return (T)form.GetType().GetField(field, Any).GetValue(form); }
 
-    public static void Call(object form, string handler)
+    public static void Call(object form, string handler, EventArgs e = null)
     {
-        form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, EventArgs.Empty });
+        form.GetType().GetMethod(handler, Any).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
     }
 
     // Runs the job; a timer on the same thread closes each message box (its text is returned)

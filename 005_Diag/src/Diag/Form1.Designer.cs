@@ -90,7 +90,7 @@ namespace Diag {
             this.ckBAutoupdate.Size = new System.Drawing.Size(328, 21);
             this.ckBAutoupdate.TabIndex = 22;
             this.ckBAutoupdate.Text = "Automatically synchronize with an internet time server";
-            this.ckBAutoupdate.CheckStateChanged += new System.EventHandler(this.ckBAutoupdate_CheckStateChanged);
+            this.ckBAutoupdate.CheckedChanged += new System.EventHandler(this.ckBAutoupdate_CheckStateChanged);
 
             // cmBServerName
             this.cmBServerName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
