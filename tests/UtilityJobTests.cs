@@ -271,14 +271,19 @@ public partial class UtilityTests
     {
         using (WINPACUtilityForm320 f = Open())
         {
+            Registry.LocalMachine.CreateSubKey(@"Drivers\BuiltOut\Slot5P1").Close();  // a port of a slot with no multi-serial module
             Select(f, "tabSlotSerial");
             Check(f, "checkCOM");
             Assert.Empty(Forms.Run(() => Click(f, "btn_ComSaveReg")));
             Assert.Contains("DeactivateDevice 0x1201\n", Device.Log);
             Assert.Equal(new object[] { "COM", 9, "COM8114.dll" }, new[] { "Prefix", "Index", "Dll" }.Select(n => Reg(@"Drivers\BuiltOut\Slot0P4", n)));
+            Assert.Null(Registry.LocalMachine.OpenSubKey(@"Drivers\BuiltOut\Slot5P1"));
             Click(f, "btnSlotScan");
-            TreeNode slot0 = Forms.Get<TreeView>(f, "treeView1").Nodes.Cast<TreeNode>().Single();
+            TreeView tree = Forms.Get<TreeView>(f, "treeView1");
+            TreeNode slot0 = tree.Nodes.Cast<TreeNode>().Single();
             Assert.Equal(new[] { "Slot0", "COM6", "COM7", "COM8", "COM9" }, new[] { slot0 }.Concat(slot0.Nodes.Cast<TreeNode>()).Select(n => n.Text));
+            Assert.DoesNotContain(true, f.PMismatch_Flash);
+            Assert.Equal(2, tree.ImageIndex);  // the ports' drivers are loaded
         }
     }
 

@@ -18,13 +18,7 @@ namespace WinPacNet
             int i = path.IndexOf('\\');
             string root = i < 0 ? path : path.Substring(0, i);
             rest = i < 0 ? "" : path.Substring(i + 1);
-            switch (root.ToUpperInvariant())
-            {
-                case "HKEY_LOCAL_MACHINE": return Registry.LocalMachine;
-                case "HKEY_CURRENT_USER": return Registry.CurrentUser;
-                case "HKEY_CLASSES_ROOT": return Registry.ClassesRoot;
-                case "HKEY_USERS": return Registry.Users;
-            }
+            if (root.ToUpperInvariant() == "HKEY_LOCAL_MACHINE") return Registry.LocalMachine;
             throw new ArgumentException("unknown registry root: " + path);
         }
 

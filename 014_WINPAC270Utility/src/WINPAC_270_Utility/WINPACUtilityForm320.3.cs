@@ -791,7 +791,7 @@ namespace WINPAC_270_Utility
 			{				
 				// The bare key "Slot" has length 4 and is kept. Only names such as "Slot0P1" are
 				// deleted.
-				if ( keyname[i-1].Length > 4 && keyname[i-1].IndexOf("Slot", 0, 4) != -1)
+				if ( keyname[i-1].Length > 4 && keyname[i-1].IndexOf("Slot", 0, 4, StringComparison.OrdinalIgnoreCase) != -1)
 				{
 					regdir.DeleteSubKey(keyname[i-1]);
 				}

@@ -413,7 +413,7 @@ namespace WINPAC_270_Utility
 			{
 				// Only BuiltOut subkeys whose names contain "Slot" are kept. keycount marks how
 				// many entries of Active_Key_path are filled; the rest stay null.
-				if( rebuildpath[rebuildcount-1].IndexOf("Slot") != -1 )
+				if( rebuildpath[rebuildcount-1].IndexOf("Slot", StringComparison.OrdinalIgnoreCase) != -1 )
 					Active_Key_path[keycount++] = rebuildpath[rebuildcount-1] ;
 				rebuildcount--;
 			}
@@ -431,7 +431,7 @@ namespace WINPAC_270_Utility
 				string Active_KeyValue = (string)subsubKey2.GetValue("Key");
 				if( Active_KeyValue != null )
 					for( int i = 0 ; i < keycount ; i++ )
-						if( Active_KeyValue.IndexOf(Active_Key_path[i]) != -1 )
+						if( Active_KeyValue.IndexOf(Active_Key_path[i], StringComparison.OrdinalIgnoreCase) != -1 )
 							PortDriverEnable = true;
 				subsubKey2.Close();
 				SearchCount--;
