@@ -27,10 +27,11 @@ namespace Diag {
 
                 RegistryKey regkey = Registry.LocalMachine.OpenSubKey(@"Services\TIMESVC", true);
                 Object value = regkey.GetValue("server");
+                regkey.Close();
                 int nSvrCount = 0;
-                // More than three values in the multi-string would overflow the three-slot array;
-                // fewer leave the rest empty.
+                // Only the first three values fill the three slots; fewer leave the rest empty.
                 foreach(string svrString in (String[])value) {
+                    if (nSvrCount == svr.Length) break;
                     svr[nSvrCount] = svrString;
                     nSvrCount++;
                 }
@@ -93,7 +94,7 @@ namespace Diag {
         {
             // Asks the services host to refresh the NTP0: service now instead of waiting for the
             // next interval.
-            System.Diagnostics.Process.Start("\\windows\\services.exe", "refresh NTP0:");
+            System.Diagnostics.Process.Start("\\windows\\services.exe", "refresh NTP0:")?.Dispose();
         }
 
         private void ckBAutoupdate_CheckStateChanged(object sender, System.EventArgs e)
@@ -125,6 +126,7 @@ namespace Diag {
 
                         RegistryKey regkey = Registry.LocalMachine.OpenSubKey(@"Services\TIMESVC", true);
                         regkey.SetValue("server", svr, RegistryValueKind.MultiString);
+                        regkey.Close();
 
                         SyncTime.Enabled = true;
 
@@ -134,6 +136,7 @@ namespace Diag {
                         bOnlySetOrder = false;
                     }
                 } catch (System.Exception excpt) {
+                    bOnlySetOrder = false;
                     System.Windows.Forms.MessageBox.Show(excpt.Message);
                     ckBAutoupdate.Checked = false;
                 }
