@@ -16,7 +16,7 @@ namespace Examples
             Console.WriteLine("buzzer after 2000 Hz, 40%: {0} Hz, {1}%", freq, duty);
             ViewPacNet.ViewPac.pac_BuzzerBeep(2, 100);
             ViewPacNet.ViewPac.pac_StopBuzzer();
-            Console.WriteLine("SDK version: {0}", ViewPacNet.ViewPac.pac_GetVIEWSDKVersion().TrimEnd('\0'));
+            Console.WriteLine("SDK version: {0}", ViewPacNet.ViewPac.pac_GetVIEWSDKVersion());
         }
     }
 }

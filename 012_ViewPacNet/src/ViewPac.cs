@@ -56,11 +56,11 @@ namespace ViewPacNet
         private static string WideString(byte[] CharStr)
         {
             System.Text.Encoding EncType = System.Text.Encoding.ASCII;
-            // The whole buffer is decoded, so any NUL padding after the text stays in the returned
-            // string. Bytes above 127 come out as '?'.
+            // The whole buffer is decoded and the NUL padding after the text dropped. Bytes above
+            // 127 come out as '?'.
             char[] CArray = new char[EncType.GetCharCount(CharStr, 0, CharStr.Length)];
             EncType.GetChars(CharStr, 0, CharStr.Length, CArray, 0);
-            string CString = new string(CArray);
+            string CString = new string(CArray).TrimEnd('\0');
             return CString;
         }
     }
