@@ -20,12 +20,11 @@ namespace Examples
             Console.WriteLine("EEPROM write while protected: {0}", XWBoardNet.XWBoard.XEE_RandomWrite(0, 0, 0x41));
             XWBoardNet.XWBoard.XEE_WriteEnable();
             XWBoardNet.XWBoard.XEE_RandomWrite(0, 0, 0x41);
-            string text = "XWB";
-            XWBoardNet.XWBoard.XEE_MultiWrite(0, 1, 3, ref text);
+            XWBoardNet.XWBoard.XEE_MultiWrite(0, 1, 3, Encoding.ASCII.GetBytes("XWB"));
             XWBoardNet.XWBoard.XEE_WriteProtect();
-            string back = "....";
-            XWBoardNet.XWBoard.XEE_MultiRead(0, 0, 4, ref back);
-            Console.WriteLine("EEPROM 0-3 after 0x41, \"XWB\": 0x{0:X2} \"{1}\"", XWBoardNet.XWBoard.XEE_RandomRead(0, 0), back);
+            byte[] back = new byte[4];
+            XWBoardNet.XWBoard.XEE_MultiRead(0, 0, 4, back);
+            Console.WriteLine("EEPROM 0-3 after 0x41, \"XWB\": 0x{0:X2} \"{1}\"", XWBoardNet.XWBoard.XEE_RandomRead(0, 0), Encoding.ASCII.GetString(back));
             XWBoardNet.XWBoard.pac_EnableLed(0, true);
             XWBoardNet.XWBoard.pac_ToggleLED(1);
 

@@ -68,13 +68,13 @@ public class IoModuleTests
         Assert.Equal(0, XWBoard.XEE_RandomRead(1, 10));
         XWBoard.XEE_WriteEnable();
         Assert.Equal(0, XWBoard.XEE_RandomWrite(1, 10, 0x5A));
-        string data = "OK", back = "..";
-        Assert.Equal(0, XWBoard.XEE_MultiWrite(1, 11, 2, ref data));
+        byte[] data = { (byte)'O', 0, (byte)'K' }, back = new byte[3];
+        Assert.Equal(0, XWBoard.XEE_MultiWrite(1, 11, 3, data));
         XWBoard.XEE_WriteProtect();
         Assert.Equal(0x5A, XWBoard.XEE_RandomRead(1, 10));
         Assert.Equal('O', XWBoard.XEE_ReadNext(1));
-        XWBoard.XEE_MultiRead(1, 11, 2, ref back);
-        Assert.Equal("OK", back);
+        Assert.Equal(0, XWBoard.XEE_MultiRead(1, 11, 3, back));
+        Assert.Equal(data, back);
     }
 
     [Fact]

@@ -58,21 +58,19 @@ namespace XWBoardNet
         public static extern int XEE_ReadNext(int Block);
 
         /// <summary>
-        /// The string is passed by ref, so the marshaller copies it out and back; a managed string
-        /// is not a writable byte buffer of length no.
+        /// Native code fills databuf in place with no bytes; it must hold at least no bytes.
         /// </summary>
         [DllImport("XWBoardSDK.dll")]
-        public static extern int XEE_MultiRead(int StartBlock, int StartAddr, int no, ref string databuf);
+        public static extern int XEE_MultiRead(int StartBlock, int StartAddr, int no, byte[] databuf);
 
         [DllImport("XWBoardSDK.dll")]
         public static extern int XEE_RandomWrite(int Block, int Addr, int Data);
 
         /// <summary>
-        /// Data is marshalled as a string, so its length and encoding decide which bytes reach the
-        /// EEPROM.
+        /// The first no bytes of Data are written.
         /// </summary>
         [DllImport("XWBoardSDK.dll")]
-        public static extern int XEE_MultiWrite(int Block, int Addr, int no, ref string Data);
+        public static extern int XEE_MultiWrite(int Block, int Addr, int no, byte[] Data);
 
         //LED
         [DllImport("XWBoardSDK.dll")]

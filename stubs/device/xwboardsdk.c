@@ -50,20 +50,18 @@ EXPORT int32_t XEE_RandomWrite(int32_t b, int32_t a, int32_t d)
     return 0;
 }
 
-/* The block calls get a char** to a copy of the caller's string: at most its length is copied. */
-EXPORT int32_t XEE_MultiRead(int32_t b, int32_t a, int32_t no, char **buf)
+/* The block calls copy no bytes between the caller's byte buffer and the EEPROM. */
+EXPORT int32_t XEE_MultiRead(int32_t b, int32_t a, int32_t no, uint8_t *buf)
 {
-    if (!buf || !*buf) return -1;
-    int n = strlen(*buf);
-    for (int i = 0; i < no && i < n; i++) (*buf)[i] = *eep_at(b, a + i);
+    if (!buf) return -1;
+    for (int i = 0; i < no; i++) buf[i] = *eep_at(b, a + i);
     return 0;
 }
 
-EXPORT int32_t XEE_MultiWrite(int32_t b, int32_t a, int32_t no, char **data)
+EXPORT int32_t XEE_MultiWrite(int32_t b, int32_t a, int32_t no, const uint8_t *data)
 {
-    if (eep_protected || !data || !*data) return -1;
-    int n = strlen(*data);
-    for (int i = 0; i < no && i < n; i++) *eep_at(b, a + i) = (*data)[i];
+    if (eep_protected || !data) return -1;
+    for (int i = 0; i < no; i++) *eep_at(b, a + i) = data[i];
     return 0;
 }
 
