@@ -109,6 +109,25 @@ public class ShareTests
     }
 
     [Fact]
+    public void AFirstShareIsAddedOnceItHasAName()
+    {
+        string[] shown;
+        Open(out shown).Dispose();
+        Smb.CreateSubKey("Shares").DeleteSubKeyTree("disk");
+        using (Form1 f = new Form1())
+        {
+            Assert.Empty(Forms.Run(f.Show));
+            Forms.Get<TextBox>(f, "txtShareFolder").Text = @"\";  // the root, whose browsed name is empty
+            Assert.Equal(new[] { "Please enter the share folder name on network" }, Forms.Run(Forms.Get<Button>(f, "butSetting").PerformClick));
+            Assert.Null(Smb.OpenSubKey("Shares").GetValue("Path"));
+            Forms.Get<TextBox>(f, "txtShareFolderName").Text = "root";
+            Assert.Equal("Set OK", Forms.Run(Forms.Get<Button>(f, "butSetting").PerformClick).Last());
+        }
+        Assert.Equal(new[] { "root" }, Smb.OpenSubKey("Shares").GetSubKeyNames());
+        Assert.Equal(@"\", Smb.OpenSubKey(@"Shares\root").GetValue("Path"));
+    }
+
+    [Fact]
     public void HelpSavesTheNamePrintsTheStepsAndListsTheServices()
     {
         string[] shown;

@@ -279,13 +279,17 @@ namespace Diag
             try
             {
                 // Only the first share subkey is shown: its name becomes the network share name
-                // and its path value the folder. A missing Shares key or one with no subkeys ends
-                // in the catch below.
+                // and its path value the folder. With no subkey yet both stay empty; a missing
+                // Shares key ends in the catch below.
                 RegistryKey key2 = key.OpenSubKey("Services\\SMBServer\\Shares", true);
                 string[] getname = key2.GetSubKeyNames();
-                // get 1st subkey name		
-                txtShareFolder.Text = GetReg("HKEY_LOCAL_MACHINE\\Services\\SMBServer\\Shares\\" + getname[0] + "\\path",64);
-                txtShareFolderName.Text = getname[0];
+                if (getname.Length > 0)
+                {
+                    // get 1st subkey name		
+                    txtShareFolder.Text = GetReg("HKEY_LOCAL_MACHINE\\Services\\SMBServer\\Shares\\" + getname[0] + "\\path",64);
+                    txtShareFolderName.Text = getname[0];
+                }
+                key2.Close();
             }
             catch
             {
@@ -342,6 +346,13 @@ namespace Diag
             string sharefolder = "";
             int iPos = 0;
 
+            // An empty name would make the share's values land on the Shares key itself.
+            if (txtShareFolderName.Text == "")
+            {
+                MessageBox.Show("Please enter the share folder name on network");
+                return;
+            }
+
             //del name from shares folder
             RegistryKey key = Microsoft.Win32.Registry.LocalMachine;
             RegistryKey key2 = null;
@@ -349,19 +360,21 @@ namespace Diag
             try
             {
                 // Removes the first share subkey, the same one Form1_Load showed, so saving under
-                // a new name replaces that share instead of adding a second.
+                // a new name replaces that share instead of adding a second. With none yet, the
+                // share is only added.
                 key2 = key.OpenSubKey("Services\\SMBServer\\Shares", true);
                 string[] getname = key2.GetSubKeyNames();
                 // get 1st subkey name		
-                key2.DeleteSubKey(getname[0]);
+                if (getname.Length > 0) key2.DeleteSubKey(getname[0]);
             }
             catch
             {
                 isFail = true;
                 MessageBox.Show("Setting error, please execute the program again");
-                // Close does not leave this handler; the adapter, authentication and device name
-                // below are still written.
+                // Close does not leave this handler, so it returns before anything else is
+                // written.
                 Close();
+                return;
             }
 
             sharefolder = txtShareFolder.Text;
@@ -372,13 +385,14 @@ namespace Diag
                 sharefolder = sharefolder.Substring(iPos + 1);
                 // The typed share name becomes the subkey name, and Path holds the full folder
                 // path.
-                key2.CreateSubKey(txtShareFolderName.Text);
+                key2.CreateSubKey(txtShareFolderName.Text).Close();
                 RegistryKey key3 = key2.OpenSubKey(txtShareFolderName.Text, true);
                 key3.SetValue("Path", (object)txtShareFolder.Text, RegistryValueKind.String);
 
                 key3.SetValue("Type", (object)0, RegistryValueKind.DWord);
                 // admin is always listed, whether or not authentication is turned on below.
                 key3.SetValue("UserList", (object)"admin;", RegistryValueKind.String);
+                key3.Close();
                 key2.Close();
             }
 
@@ -418,6 +432,7 @@ namespace Diag
 
             RegistryKey key4 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Ident", true);
             key4.SetValue("Name", (object)txtDeviceName.Text, RegistryValueKind.String);
+            key4.Close();
             // Runs last so the SMB0: service is refreshed only after every registry value above is
             // in place.
             System.Diagnostics.Process.Start("\\windows\\services.exe", "refresh SMB0:");
@@ -486,6 +501,7 @@ namespace Diag
                 iPos = txtShareFolder.Text.LastIndexOfAny("\\".ToCharArray());
                 txtShareFolderName.Text = txtShareFolder.Text.Substring(iPos + 1).Replace(" ", "");
             }
+            ofdlg.Dispose();
 
         }
 
@@ -495,6 +511,7 @@ namespace Diag
             RegistryKey key4 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Ident", true);
             // The device name is saved here as well, before the help text is shown.
             key4.SetValue("Name", (object)txtDeviceName.Text, RegistryValueKind.String);
+            key4.Close();
 
             // show help
             Console.WriteLine("If you cannot connect to the folder that was set check whether the 'SMB0:' services is running.");
