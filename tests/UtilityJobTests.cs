@@ -161,6 +161,9 @@ public partial class UtilityTests
             Select(f, "tabIP");
             Forms.Get<TabControl>(f, "tabControl_LAN").SelectedIndex = 1;
             Check(f, "rbnDirAssign_IP2");
+            Type(f, "txtLAN2_IP", "10.0.0");
+            Assert.Equal(new[] { "IP input invalid!" }, Forms.Run(() => Click(f, "btnLAN2Set")).Take(1));
+            Assert.Equal(1, Reg(key, "EnableDHCP"));  // a refused address leaves DHCP on
             Type(f, "txtLAN2_IP txtLAN2_Mask txtLAN2_Gateway txtLAN2_DNS", "10.0.0.30", "255.255.255.0", "10.0.0.254", "8.8.8.8");
             Assert.Empty(Forms.Run(() => Click(f, "btnLAN2Set")));
             Assert.Equal(new object[] { 0, "10.0.0.30", "10.0.0.254", "8.8.8.8" }, new[] { "EnableDHCP", "IpAddress", "DefaultGateway", "DNS" }.Select(n => Reg(key, n)));
@@ -189,6 +192,12 @@ public partial class UtilityTests
             lan.SelectedIndex = 2;
             Check(f, "rbnDirAssign_IP");
             Type(f, "txt8135_IP txt8135_Mask txt8135_Gateway txt8135_DNS", "192.168.1.50", "255.255.255.0", "192.168.1.1", "192.168.1.2");
+            ComboBox slots = Forms.Get<ComboBox>(f, "cmb8135Slot");
+            slots.Items.Clear();  // as Load leaves it with no 8135 found
+            Assert.Empty(Forms.Run(() => Click(f, "btn8135Set")));
+            Assert.Equal(new object[] { "192.168.1.50", null }, new[] { Reg(key, "IpAddress"), Reg(@"Comm\8135\Parms", "IoAddress") });
+            slots.Items.Add(1);
+            slots.SelectedIndex = 0;
             Assert.Empty(Forms.Run(() => Click(f, "btn8135Set")));
             Assert.Equal(new object[] { 1, 0x2010, 39, "192.168.1.50", "192.168.1.2" }, new[] { Reg("LANNOTRA", "8135"), Reg(@"Comm\8135\Parms", "IoAddress"),
                 Reg(@"Comm\8135\Parms", "SysIntr"), Reg(key, "IpAddress"), Reg(key, "DNS") });
@@ -242,14 +251,19 @@ public partial class UtilityTests
             list.Items[2].Focused = list.Items[2].Selected = true;
             Click(f, "btnFTPLogin_Del");
             Assert.Contains("USRMGR_DelUser u3\n", Device.Log);
-            Assert.Equal(new[] { "u1", "u2", "u4", "u5" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            // The last account took the freed slot, and its row the freed row.
+            Assert.Equal(new[] { "u1", "u2", "u5", "u4" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+            ListViewItem u4 = list.Items.Cast<ListViewItem>().Single(i => i.Text == "u4");
+            u4.Focused = u4.Selected = true;
+            Click(f, "btnFTPLogin_Del");
+            Assert.Contains("USRMGR_DelUser u4\n", Device.Log);
             Forms.Run(() => Click(f, "btnFTPLoginSet"));
         }
         using (WINPACUtilityForm320 f = Open())
         {
             Select(f, "tabPageFTP");
             Forms.Get<TabControl>(f, "tabControl_subFTP").SelectedIndex = 1;
-            Assert.Equal(new[] { "u1", "u2", "u4", "u5" }, Forms.Get<ListView>(f, "listViewFTP").Items.Cast<ListViewItem>().Select(i => i.Text.TrimEnd('\0')).OrderBy(n => n));
+            Assert.Equal(new[] { "u1", "u2", "u5" }, Forms.Get<ListView>(f, "listViewFTP").Items.Cast<ListViewItem>().Select(i => i.Text.TrimEnd('\0')).OrderBy(n => n));
         }
     }
 

@@ -544,6 +544,7 @@ namespace WINPAC_270_Utility
 					// OpenSubKey is opened writable. It returns null if the init key is absent.
 					Microsoft.Win32.RegistryKey RegIniAD1 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("init", true);
 					RegIniAD1.SetValue("Depend81", new byte[2]{70, 0}, Microsoft.Win32.RegistryValueKind.Binary);
+					RegIniAD1.Close();
 				}
 				if (textBoxPro2.Text == "")
 				{
@@ -553,6 +554,7 @@ namespace WINPAC_270_Utility
 				{
 					Microsoft.Win32.RegistryKey RegIniAD2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("init", true);
 					RegIniAD2.SetValue("Depend82", new byte[2]{70, 0}, Microsoft.Win32.RegistryValueKind.Binary);
+					RegIniAD2.Close();
 				}
 				if (textBoxPro3.Text == "")
 				{
@@ -562,6 +564,7 @@ namespace WINPAC_270_Utility
 				{
 					Microsoft.Win32.RegistryKey RegIniAD3 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("init", true);
 					RegIniAD3.SetValue("Depend83", new byte[2]{70, 0}, Microsoft.Win32.RegistryValueKind.Binary);
+					RegIniAD3.Close();
 				}
 				if (textBoxPro4.Text == "")
 				{
@@ -571,6 +574,7 @@ namespace WINPAC_270_Utility
 				{
 					Microsoft.Win32.RegistryKey RegIniAD4 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("init", true);
 					RegIniAD4.SetValue("Depend84", new byte[2]{70, 0}, Microsoft.Win32.RegistryValueKind.Binary);
+					RegIniAD4.Close();
 				}
 				if (textBoxPro5.Text == "")
 				{
@@ -580,6 +584,7 @@ namespace WINPAC_270_Utility
 				{
 					Microsoft.Win32.RegistryKey RegIniAD5 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("init", true);
 					RegIniAD5.SetValue("Depend85", new byte[2]{70, 0}, Microsoft.Win32.RegistryValueKind.Binary);
+					RegIniAD5.Close();
 				}
 				if (textBoxPro6.Text == "")
 				{
@@ -589,6 +594,7 @@ namespace WINPAC_270_Utility
 				{
 					Microsoft.Win32.RegistryKey RegIniAD6 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("init", true);
 					RegIniAD6.SetValue("Depend86", new byte[2]{70, 0}, Microsoft.Win32.RegistryValueKind.Binary);
+					RegIniAD6.Close();
 				}
 				if (textBoxPro7.Text == "")
 				{
@@ -598,6 +604,7 @@ namespace WINPAC_270_Utility
 				{
 					Microsoft.Win32.RegistryKey RegIniAD7 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("init", true);
 					RegIniAD7.SetValue("Depend87", new byte[2]{70, 0}, Microsoft.Win32.RegistryValueKind.Binary);
+					RegIniAD7.Close();
 				}
 				if (textBoxPro8.Text == "")
 				{
@@ -607,6 +614,7 @@ namespace WINPAC_270_Utility
 				{
 					Microsoft.Win32.RegistryKey RegIniAD8 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("init", true);
 					RegIniAD8.SetValue("Depend88", new byte[2]{70, 0}, Microsoft.Win32.RegistryValueKind.Binary);
+					RegIniAD8.Close();
 				}
 				if (textBoxPro9.Text == "")
 				{
@@ -616,6 +624,7 @@ namespace WINPAC_270_Utility
 				{
 					Microsoft.Win32.RegistryKey RegIniAD9 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("init", true);
 					RegIniAD9.SetValue("Depend89", new byte[2]{70, 0}, Microsoft.Win32.RegistryValueKind.Binary);
+					RegIniAD9.Close();
 				}
 				if (textBoxPro10.Text == "")
 				{
@@ -625,6 +634,7 @@ namespace WINPAC_270_Utility
 				{
 					Microsoft.Win32.RegistryKey RegIniAD10 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("init", true);
 					RegIniAD10.SetValue("Depend90", new byte[2]{70, 0}, Microsoft.Win32.RegistryValueKind.Binary);
+					RegIniAD10.Close();
 				}
 			}
 			// LaunchNN pairs with textBoxPro(NN-80): Launch81 is box 1 and Launch90 is box 10.
@@ -863,10 +873,10 @@ namespace WINPAC_270_Utility
 
 		private void trackBar1_ValueChanged(object sender, EventArgs e)
 		{
-			// The labels only update while the slider is strictly between 128 and Maximum-2048.
-			// Setting Value inside this handler raises ValueChanged again, so each clamp below
-			// passes back through this check.
-			if (trackBar1.Value > 128 && trackBar1.Value < trackBar1.Maximum - 2048) 
+			// The labels update while the slider is from 128 to Maximum-1024. Setting Value inside
+			// this handler raises ValueChanged again, so each clamp below passes back through
+			// this check and updates them.
+			if (trackBar1.Value >= 128 && trackBar1.Value <= trackBar1.Maximum - 1024) 
 			{
 				labelAllocStor.Text = Convert.ToString(trackBar1.Value*gPageSize) + "KB";
 				labelAllocPro.Text = Convert.ToString((trackBar1.Maximum-trackBar1.Value)*gPageSize) + "KB";

@@ -778,11 +778,12 @@ namespace WINPAC_270_Utility
 					}
 				}
 				regdir2.Close();
-				// hcom is never reset inside the loop. Once a Slot driver is found, later entries
-				// without a Slot key call DeactivateDevice again with that same handle.
+				// hcom is reset after each deactivation, so only Slot drivers are deactivated,
+				// each once.
 				if (hcom != ((IntPtr)0))
 				{
 					DeactivateDevice(hcom);
+					hcom = (IntPtr)0;
 				}
 			}
 			string[] keyname = regdir.GetSubKeyNames();

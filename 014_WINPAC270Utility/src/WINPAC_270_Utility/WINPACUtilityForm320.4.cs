@@ -529,6 +529,7 @@ namespace WINPAC_270_Utility
 			if( Set8114Object.ToString() == false.ToString() ) {	// build a Set8114Name registry key
 				WinPAC.pac_RegSetDWORD( @"HKEY_LOCAL_MACHINE\LANNOTRA\Set8114Name", 0 ) ;
 			}
+			subkeyCOM.Close();
 			uint UseComNo = GetReg ( "HKEY_LOCAL_MACHINE\\LANNOTRA\\Set8114Name" );
 			// A value of 0 checks checkNSA and anything else checks checkCOM. The label names are
 			// the reverse of the comments used elsewhere.
@@ -613,13 +614,13 @@ namespace WINPAC_270_Utility
 		private void btn8135Set_Click_1(object sender, System.EventArgs e)
 		{
 			if( rbnUseDHCP_IP.Checked == false ) {
-				SetReg( @"HKEY_LOCAL_MACHINE\Comm\8135\Parms\TcpIp\EnableDHCP", 0 ) ;
 				if( ep.IsMatch(txt8135_IP.Text) ) {
+					SetReg( @"HKEY_LOCAL_MACHINE\Comm\8135\Parms\TcpIp\EnableDHCP", 0 ) ;
 					Match m = ep.Match ( txt8135_IP.Text ) ;					
 					this.txt8135_IP.Text = m.ToString() ;
 					// The text box is replaced with only the part ep matched before it is saved.
-					// An invalid address is not written, and the method keeps going with the
-					// remaining fields.
+					// An invalid address is not written, DHCP stays as it was, and the method
+					// keeps going with the remaining fields.
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\IpAddress",this.txt8135_IP.Text,this.txt8135_IP.Text.Length);
 				}
 				else {
@@ -655,10 +656,9 @@ namespace WINPAC_270_Utility
 				WinPAC.pac_RegDeleteValue ( @"HKEY_LOCAL_MACHINE\Comm\8135\Parms\TcpIp\DNS" );
 				SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\EnableDHCP",1);
 			}
-			// Convert.ToInt16 throws FormatException if cmb8135Slot.Text is empty or not a number.
-			// Because this line runs after the TCP/IP values are written, those values stay saved
-			// even when it throws.
-			this.BuildReg_Portfor8135series ( System.Convert.ToInt16 ( this.cmb8135Slot.Text ) ) ;
+			// With no slot listed (no 8135 found) the slot is -1, for which no driver entry is
+			// built; the TCP/IP values above stay saved.
+			this.BuildReg_Portfor8135series ( this.cmb8135Slot.SelectedIndex < 0 ? -1 : System.Convert.ToInt16 ( this.cmb8135Slot.Text ) ) ;
 		}
 		#endregion
 		private void BuildReg_Portfor8135series( int slot_port )

@@ -14,12 +14,12 @@ namespace WINPAC_270_Utility
 		private void btnLAN2Set_Click_1(object sender, System.EventArgs e)
 		{
 			if(rbnDirAssign_IP2.Checked){
-				SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\EnableDHCP", 0);
 				// The regex match replaces the field text, so only the matched part is stored.
-				// EnableDHCP is already 0 even when IP or mask is rejected, and the remaining
-				// fields are still written.
+				// EnableDHCP becomes 0 only with a valid IP; the remaining fields are still
+				// written.
 				if (ep.IsMatch(txtLAN2_IP.Text))
 				{
+					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\EnableDHCP", 0);
 					Match m = ep.Match(txtLAN2_IP.Text);
 					txtLAN2_IP.Text = m.ToString();
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\IpAddress", txtLAN2_IP.Text, txtLAN2_IP.Text.Length);
@@ -32,7 +32,7 @@ namespace WINPAC_270_Utility
 						txtLAN2_IP.Text = "";
 						txtLAN2_IP.Focus();
 					}
-					else if (dr == DialogResult.No)
+					else if (dr == DialogResult.Cancel)
 					{
 						tabControl.Focus();
 					}
@@ -51,7 +51,7 @@ namespace WINPAC_270_Utility
 						txtLAN2_Mask.Text = "";
 						txtLAN2_Mask.Focus();
 					}
-					else if (dr == DialogResult.No)
+					else if (dr == DialogResult.Cancel)
 					{
 						tabControl.Focus();
 					}
@@ -132,11 +132,11 @@ namespace WINPAC_270_Utility
 		{
 			if (radioButtonDHCPDisable.Checked)
 			{
-				SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\EnableDHCP", 0);
-				// Same sequence as LAN2: DHCP off first, then each field is validated and written
-				// on its own.
+				// Same sequence as LAN2: DHCP off with a valid IP, and each field is validated and
+				// written on its own.
 				if (ep.IsMatch(textBoxIP.Text))
 				{
+					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\EnableDHCP", 0);
 					Match m = ep.Match(textBoxIP.Text);
 					textBoxIP.Text = m.ToString();
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\IpAddress", textBoxIP.Text, textBoxIP.Text.Length);
@@ -149,7 +149,7 @@ namespace WINPAC_270_Utility
 						textBoxIP.Text = "";
 						textBoxIP.Focus();
 					}
-					else if (dr == DialogResult.No)
+					else if (dr == DialogResult.Cancel)
 					{
 						tabControl.Focus();
 					}
@@ -168,7 +168,7 @@ namespace WINPAC_270_Utility
 						textBoxMask.Text = "";
 						textBoxMask.Focus();
 					}
-					else if (dr == DialogResult.No)
+					else if (dr == DialogResult.Cancel)
 					{
 						tabControl.Focus();
 					}
@@ -490,7 +490,7 @@ namespace WINPAC_270_Utility
 					index = Idx;   
 				}
 				// The last account is moved into the freed slot so the slots stay packed, which
-				// FTP_Account2listview relies on.
+				// FTP_Account2listview relies on; its row moves with it, so rows keep matching slots.
 				if (index == FTPAccountIdx)
 				{
 					for (int i = 0; i < User_PWD_len; i++)
@@ -511,6 +511,9 @@ namespace WINPAC_270_Utility
 						ftpconfig.username[FTPAccountIdx, i] = 0;
 						ftpconfig.password[FTPAccountIdx, i] = 0;
 					}
+					ListViewItem LastItem = listViewFTP.Items[FTPAccountIdx];
+					listViewFTP.Items.Remove(LastItem);
+					listViewFTP.Items.Insert(index, LastItem);
 				}
 				listViewFTP.Items.Remove(SubItem);
 				// Uses the name the selection handler put into the text box.
