@@ -232,10 +232,10 @@ namespace Brivanor_Utility_for_PXA270
 
 		private void trackBar1_ValueChanged(object sender, System.EventArgs e)
 		{
-			// Labels update only while the storage page count is above 128 and at least 2048 pages
-			// below Maximum. Otherwise the value is pushed back to 128 or to Maximum - 1024, and
-			// setting Value raises this handler again.
-			if((trackBar1.Value > 128) && (trackBar1.Value < (trackBar1.Maximum - 2048)))
+			// Labels update while the storage page count is from 128 to Maximum - 1024. Otherwise
+			// the value is pushed back to 128 or to Maximum - 1024, and setting Value raises this
+			// handler again, which updates them.
+			if((trackBar1.Value >= 128) && (trackBar1.Value <= (trackBar1.Maximum - 1024)))
 			{
 				labelAllocStor.Text = Convert.ToString(trackBar1.Value * gPageSize) + "KB";
 				labelAllocPro.Text = Convert.ToString((trackBar1.Maximum - trackBar1.Value) * gPageSize) + "KB";
@@ -462,6 +462,8 @@ namespace Brivanor_Utility_for_PXA270
 		/////////Exit/////////
 		private void WINPACUtilityForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			// Close below raises Closing again; unhooked, this handler asks only once.
+			Closing -= new System.ComponentModel.CancelEventHandler(WINPACUtilityForm_Closing);
 			if(File.Exists("\\WINPAC_Utility.dll"))
 			{
 				DialogResult result = MessageBox.Show("Would you like to save the setting before closing WinPAC Utility"

@@ -22,7 +22,7 @@ namespace Brivanor_Utility_for_PXA270
         }
 
         String[] strBatteryState = new string[2];
-        public System.Text.RegularExpressions.Regex ep = new Regex(@"([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])");
+        public System.Text.RegularExpressions.Regex ep = new Regex(@"^([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])$");
         private string RegPort_subPath = "Drivers\\BuiltOut";
               public bool[] PMismatch_Flash = new bool[8];
 
@@ -412,21 +412,19 @@ namespace Brivanor_Utility_for_PXA270
             {
                 case 1:
                     strBatteryState[BatteryNo - 1] = "OK";
+                    // Only this battery's blink timer stops; the other battery's keeps running.
                     if (BatteryNo == 1)
                     {
                         txtbBattery1.ForeColor = Color.Black;
                         txtbBattery1.Text = strBatteryState[BatteryNo - 1];
+                        timerBattery1.Enabled = false;
                     }
                     else if (BatteryNo == 2)
                     {
                         txtbBattery2.ForeColor = Color.Black;
                         txtbBattery2.Text = strBatteryState[BatteryNo - 1];
+                        timerBattery2.Enabled = false;
                     }
-                    // Both timers stop even when only one battery reads OK, so this call must come
-                    // after a low reading on the other battery has started its timer, or that
-                    // timer will be stopped too.
-                    timerBattery1.Enabled = false;
-                    timerBattery2.Enabled = false;
                     break;
                 case 0:
                     if (BatteryNo == 1)
@@ -644,14 +642,11 @@ namespace Brivanor_Utility_for_PXA270
         {
             if (radioButtonDHCPDisable.Checked)
             {
-                SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\EnableDHCP", 0);
-
-
-                // The EnableDHCP value of 0 is already written above, so an address that fails
-                // this check still leaves the adapter set to static with whatever IpAddress was
-                // stored before.
+                // EnableDHCP is set to 0 only with a valid address, so one that fails this check
+                // leaves the adapter's addressing as it was.
                 if (ep.IsMatch(textBoxIP.Text))
                 {
+                    SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\EnableDHCP", 0);
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\IpAddress", textBoxIP.Text, 64);
                 }
                 else
@@ -751,13 +746,11 @@ namespace Brivanor_Utility_for_PXA270
         {
             if (radioButtonIP2.Checked)
             {
-                SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\EnableDHCP", 0);
-
-
-                // Same order as the first adapter: the EnableDHCP value of 0 is written first, and
-                // each of the four fields is checked and written on its own.
+                // Same order as the first adapter: the EnableDHCP value of 0 is written with a
+                // valid address, and each of the four fields is checked and written on its own.
                 if (ep.IsMatch(textBoxIP2.Text))
                 {
+                    SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\EnableDHCP", 0);
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\IpAddress", textBoxIP2.Text, 64);
                 }
                 else
@@ -851,61 +844,61 @@ namespace Brivanor_Utility_for_PXA270
 
  private void buttonBro1_Click(object sender, System.EventArgs e)
         {
-            textBoxPro1.Text = OpenDlgEXE();
+            textBoxPro1.Text = OpenDlgEXE(textBoxPro1.Text);
         }
 
         private void buttonBro2_Click(object sender, System.EventArgs e)
         {
-            textBoxPro2.Text = OpenDlgEXE();
+            textBoxPro2.Text = OpenDlgEXE(textBoxPro2.Text);
         }
 
         private void buttonBro3_Click(object sender, System.EventArgs e)
         {
-            textBoxPro3.Text = OpenDlgEXE();
+            textBoxPro3.Text = OpenDlgEXE(textBoxPro3.Text);
         }
 
         private void buttonBro4_Click(object sender, System.EventArgs e)
         {
-            textBoxPro4.Text = OpenDlgEXE();
+            textBoxPro4.Text = OpenDlgEXE(textBoxPro4.Text);
         }
 
         private void buttonBro5_Click(object sender, System.EventArgs e)
         {
-            textBoxPro5.Text = OpenDlgEXE();
+            textBoxPro5.Text = OpenDlgEXE(textBoxPro5.Text);
         }
 
         private void buttonBro6_Click(object sender, System.EventArgs e)
         {
-            textBoxPro6.Text = OpenDlgEXE();
+            textBoxPro6.Text = OpenDlgEXE(textBoxPro6.Text);
         }
 
         private void buttonBro7_Click(object sender, System.EventArgs e)
         {
-            textBoxPro7.Text = OpenDlgEXE();
+            textBoxPro7.Text = OpenDlgEXE(textBoxPro7.Text);
         }
 
         private void buttonBro8_Click(object sender, System.EventArgs e)
         {
-            textBoxPro8.Text = OpenDlgEXE();
+            textBoxPro8.Text = OpenDlgEXE(textBoxPro8.Text);
         }
 
         private void buttonBro9_Click(object sender, System.EventArgs e)
         {
-            textBoxPro9.Text = OpenDlgEXE();
+            textBoxPro9.Text = OpenDlgEXE(textBoxPro9.Text);
         }
 
         private void buttonBro10_Click(object sender, System.EventArgs e)
         {
-            textBoxPro10.Text = OpenDlgEXE();
+            textBoxPro10.Text = OpenDlgEXE(textBoxPro10.Text);
         }
 
         /// <summary>
-        /// Returns the path the user picked; a cancelled dialog returns a string of 128 spaces, and
-        /// an ArgumentException returns null, which the caller puts straight into the text box.
+        /// Returns the path the user picked; a cancelled dialog returns pathFile, the box's own
+        /// path, and an ArgumentException returns null, which the caller puts straight into the
+        /// text box.
         /// </summary>
-        public String OpenDlgEXE()
+        public String OpenDlgEXE(String pathFile)
         {
-            String pathFile = new string(' ', 128);
 
             // Create a new instance of the OpenFileDialog class.
             OpenFileDialog objDialog = new OpenFileDialog();

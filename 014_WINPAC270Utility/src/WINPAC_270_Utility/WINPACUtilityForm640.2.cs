@@ -452,6 +452,7 @@ namespace WINPAC_270_Utility
             Object ref_data = temp_key_2nd.GetValue("Set8114Name", false);
             if (ref_data.ToString() == false.ToString())
                 WinPacNet.WinPAC.pac_RegSetDWORD("HKEY_LOCAL_MACHINE\\LANNOTRA\\Set8114Name", 0);
+            temp_key_2nd.Close();
 
             uint LANNOTRA = GetReg("HKEY_LOCAL_MACHINE\\LANNOTRA\\Set8114Name");
             // The checkboxes mirror the flag: 0 checks checkNSA, and any other value checks
@@ -541,11 +542,11 @@ namespace WINPAC_270_Utility
         {
             if (rbnUseDHCP_IP.Checked == false)
             {
-                // EnableDHCP is written as 0 before any field is checked. It stays 0 even when a
-                // field is rejected below.
-                SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\EnableDHCP", 0);
+                // EnableDHCP is written as 0 only with a valid IP. Another field rejected below
+                // does not undo it.
                 if (ep.IsMatch(txt8135_IP.Text))
                 {
+                    SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\EnableDHCP", 0);
                     Match Mc = ep.Match(txt8135_IP.Text);
                     // The box is replaced with only the part ep matched, and that text is what
                     // gets stored.
@@ -612,8 +613,9 @@ namespace WINPAC_270_Utility
                 WinPacNet.WinPAC.pac_RegDeleteValue("HKEY_LOCAL_MACHINE\\Comm\\8135\\" + "Parms\\TcpIp");
                 SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\" + "Parms\\TcpIp\\EnableDHCP", 1);
             }
-            // cmb8135Slot must hold a number. Convert.ToInt16 throws a FormatException otherwise.
-            BuildReg_Portfor8135series(Convert.ToInt16(cmb8135Slot.Text));
+            // With no slot listed (no 8135 found) the slot is -1, for which no driver entry is
+            // built.
+            BuildReg_Portfor8135series(cmb8135Slot.SelectedIndex < 0 ? -1 : Convert.ToInt16(cmb8135Slot.Text));
         }
 
         /// <summary>
@@ -706,9 +708,9 @@ namespace WINPAC_270_Utility
         {
             if (rbnDirAssign_IP2.Checked == true)
             {
-                SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\" + "Parms\\TcpIp\\EnableDHCP", 0);
                 if (ep.IsMatch(txtLAN2_IP.Text))
                 {
+                    SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\" + "Parms\\TcpIp\\EnableDHCP", 0);
                     Match Mc = ep.Match(txtLAN2_IP.Text);
                     txtLAN2_IP.Text = Mc.ToString();
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\IpAddress", txtLAN2_IP.Text, txtLAN2_IP.Text.Length);

@@ -28,14 +28,13 @@ namespace WINPAC_270_Utility
 
             if (radioButtonDHCPDisable.Checked == true)
             {
-                // DHCP is switched off before any field is validated. An invalid IP or mask only
-                // warns, and the remaining fields are still written.
-                SetReg(@"HKEY_LOCAL_MACHINE\Comm\LAN1\Parms\TcpIp\EnableDHCP", (UInt32)0);
-
+                // DHCP is switched off only with a valid IP. An invalid IP or mask only warns,
+                // and the remaining fields are still written.
                 Match m;
 
                 if (ep.IsMatch(textBoxIP.Text))
                {
+                    SetReg(@"HKEY_LOCAL_MACHINE\Comm\LAN1\Parms\TcpIp\EnableDHCP", (UInt32)0);
                     m = ep.Match(textBoxIP.Text);
                     // Only the matched part is kept, so text around a valid address is dropped
                     // before it is stored.
@@ -56,7 +55,7 @@ namespace WINPAC_270_Utility
                         textBoxIP.Text = "";
                         textBoxIP.Focus();
                     }
-                    else if (nDlResult == DialogResult.No)
+                    else if (nDlResult == DialogResult.Cancel)
                     {
                         tabControl.Focus();
                     }
@@ -81,7 +80,7 @@ namespace WINPAC_270_Utility
                         textBoxMask.Text = "";
                         textBoxMask.Focus();
                     }
-                    else if (nDlResult == DialogResult.No)
+                    else if (nDlResult == DialogResult.Cancel)
                     {
                         tabControl.Focus();
                     }
@@ -423,7 +422,7 @@ namespace WINPAC_270_Utility
                         // Accounts are kept contiguous from slot 0. An empty slot is filled by
                         // moving the last account into it, then the last slot is zeroed, because
                         // FTP_Account2listview stops at the first empty user name. Account order
-                        // therefore changes after a delete.
+                        // therefore changes after a delete, and the last row moves with it.
                         if (i == FTPAccountIdx)
                         {
                             for (j = 0; j < User_PWD_len; j++)
@@ -447,6 +446,9 @@ namespace WINPAC_270_Utility
                                 ftpconfig.username[FTPAccountIdx, l] = 0;
                                 ftpconfig.password[FTPAccountIdx, l] = 0;
                             }
+                            ListViewItem lvLast = listViewFTP.Items[FTPAccountIdx];
+                            listViewFTP.Items.Remove(lvLast);
+                            listViewFTP.Items.Insert(i, lvLast);
                         }
 
                         listViewFTP.Items.Remove(lv);

@@ -78,13 +78,12 @@ namespace WINPAC_270_Utility
                 #endregion
 
                 #region 找CPU型號，因為mtype可能不同
-                // A count of 6 needs at least six characters. HardwareID returns the first six
-                // characters when the HWID is longer than four.
-                if (hardwareID.IndexOf("WP8X5X", 0, 6) == 0)
+                // A count of 6 needs at least six characters; the default "C270W" has five.
+                if (hardwareID.Length >= 6 && hardwareID.IndexOf("WP8X5X", 0, 6) == 0)
                 {
                     textBoxMtype.Text = "WP-8" + slotCount + "5x (128MB)";
                 }
-                else if (hardwareID.IndexOf("WP8X3X", 0, 6) == 0)
+                else if (hardwareID.Length >= 6 && hardwareID.IndexOf("WP8X3X", 0, 6) == 0)
                 {
                     textBoxMtype.Text = "WP-8" + slotCount + "3x (128MB)";
                 }
@@ -151,7 +150,7 @@ namespace WINPAC_270_Utility
             textBoxLastSaveDate.Text = GetReg(@"HKEY_LOCAL_MACHINE\LANNOTRA\RegistryUpdate", @"HKEY_LOCAL_MACHINE\LANNOTRA\RegistryUpdate".Length);
 
             #region 顯示解析度
-            if (hardwareID.IndexOf("WP8X3X", 0, 6) == 0 || hardwareID.IndexOf("WP8X5X", 0, 6) == 0)
+            if (hardwareID.Length >= 6 && (hardwareID.IndexOf("WP8X3X", 0, 6) == 0 || hardwareID.IndexOf("WP8X5X", 0, 6) == 0))
             {
                 uint VGARes = 0;
                 VGARes = (uint)GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\MQ200\CxScreen");
@@ -425,7 +424,7 @@ namespace WINPAC_270_Utility
         {
             uint VGARes = 0;
             string hardwareID = HardwareID();
-            if (hardwareID.IndexOf("WP8X3X", 0, 6) == 0 || hardwareID.IndexOf("WP8X5X", 0, 6) == 0)
+            if (hardwareID.Length >= 6 && (hardwareID.IndexOf("WP8X3X", 0, 6) == 0 || hardwareID.IndexOf("WP8X5X", 0, 6) == 0))
             {
                 VGARes = (uint)GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\MQ200\CxScreen");
                 switch (VGARes)

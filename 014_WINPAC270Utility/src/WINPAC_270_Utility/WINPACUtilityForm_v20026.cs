@@ -45,6 +45,7 @@ namespace WINPAC_270_Utility
                     // OpenSubKey result is used without a null check, so a missing HKLM\init key
                     // throws here.
                     oRegKey1.SetValue("Depend81", new byte[] { (byte)'F', 0 }, RegistryValueKind.Binary);
+                    oRegKey1.Close();
                 }
 
                 if (textBoxPro2.Text == "")
@@ -53,6 +54,7 @@ namespace WINPAC_270_Utility
                 {
                     oRegKey2 = Registry.LocalMachine.OpenSubKey("init", true);
                     oRegKey2.SetValue("Depend82", new byte[] { (byte)'F', 0 }, RegistryValueKind.Binary);
+                    oRegKey2.Close();
                 }
 
                 if (textBoxPro3.Text == "")
@@ -61,6 +63,7 @@ namespace WINPAC_270_Utility
                 {
                     oRegKey3 = Registry.LocalMachine.OpenSubKey("init", true);
                     oRegKey3.SetValue("Depend83", new byte[] { (byte)'F', 0 }, RegistryValueKind.Binary);
+                    oRegKey3.Close();
                 }
 
                 if (textBoxPro4.Text == "")
@@ -69,6 +72,7 @@ namespace WINPAC_270_Utility
                 {
                     oRegKey4 = Registry.LocalMachine.OpenSubKey("init", true);
                     oRegKey4.SetValue("Depend84", new byte[] { (byte)'F', 0 }, RegistryValueKind.Binary);
+                    oRegKey4.Close();
                 }
 
                 if (textBoxPro5.Text == "")
@@ -77,6 +81,7 @@ namespace WINPAC_270_Utility
                 {
                     oRegKey5 = Registry.LocalMachine.OpenSubKey("init", true);
                     oRegKey5.SetValue("Depend85", new byte[] { (byte)'F', 0 }, RegistryValueKind.Binary);
+                    oRegKey5.Close();
                 }
 
                 if (textBoxPro6.Text == "")
@@ -85,6 +90,7 @@ namespace WINPAC_270_Utility
                 {
                     oRegKey6 = Registry.LocalMachine.OpenSubKey("init", true);
                     oRegKey6.SetValue("Depend86", new byte[] { (byte)'F', 0 }, RegistryValueKind.Binary);
+                    oRegKey6.Close();
                 }
 
                 if (textBoxPro7.Text == "")
@@ -93,6 +99,7 @@ namespace WINPAC_270_Utility
                 {
                     oRegKey7 = Registry.LocalMachine.OpenSubKey("init", true);
                     oRegKey7.SetValue("Depend87", new byte[] { (byte)'F', 0 }, RegistryValueKind.Binary);
+                    oRegKey7.Close();
                 }
 
                 if (textBoxPro8.Text == "")
@@ -101,6 +108,7 @@ namespace WINPAC_270_Utility
                 {
                     oRegKey8 = Registry.LocalMachine.OpenSubKey("init", true);
                     oRegKey8.SetValue("Depend88", new byte[] { (byte)'F', 0 }, RegistryValueKind.Binary);
+                    oRegKey8.Close();
                 }
 
                 if (textBoxPro9.Text == "")
@@ -109,6 +117,7 @@ namespace WINPAC_270_Utility
                 {
                     oRegKey9 = Registry.LocalMachine.OpenSubKey("init", true);
                     oRegKey9.SetValue("Depend89", new byte[] { (byte)'F', 0 }, RegistryValueKind.Binary);
+                    oRegKey9.Close();
                 }
 
                 if (textBoxPro10.Text == "")
@@ -117,6 +126,7 @@ namespace WINPAC_270_Utility
                 {
                     oRegKey10 = Registry.LocalMachine.OpenSubKey("init", true);
                     oRegKey10.SetValue("Depend90", new byte[] { (byte)'F', 0 }, RegistryValueKind.Binary);
+                    oRegKey10.Close();
                 }
             }
 
@@ -492,11 +502,10 @@ namespace WINPAC_270_Utility
         }
         private void trackBar1_ValueChanged(object sender, EventArgs e)
         {
-            // Live updates only happen strictly between 128 pages and Maximum minus 2048 pages.
-            // Below 128 the value snaps to 128. Above Maximum minus 1024 it snaps to that limit. A
-            // value exactly at 128, or between the two upper limits, changes nothing. For example,
-            // with Maximum 8192, values 6145 through 7168 leave the labels as they were.
-            if (this.trackBar1.Value > 128 && this.trackBar1.Value < this.trackBar1.Maximum - 2048)
+            // The labels follow the value from 128 pages to Maximum minus 1024 pages. Below 128
+            // the value snaps to 128, above Maximum minus 1024 to that limit, and the snapped
+            // value comes back here and updates the labels.
+            if (this.trackBar1.Value >= 128 && this.trackBar1.Value <= this.trackBar1.Maximum - 1024)
             {
                 this.labelAllocStor.Text = (Convert.ToString(this.trackBar1.Value * gPageSize)) + "KB";
                 this.labelAllocPro.Text = (Convert.ToString((this.trackBar1.Maximum - this.trackBar1.Value) * gPageSize)) + "KB";
@@ -575,9 +584,7 @@ namespace WINPAC_270_Utility
                 {
                     this.txtLAN2_IP.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DhcpIpAddress", 64);
                     this.txtLAN2_Mask.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DhcpSubnetmask", 64);
-                    // Unlike LAN1, LAN2 in DHCP mode shows the static DefaultGateway value, not
-                    // DhcpDefaultGateway.
-                    this.txtLAN2_Gateway.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DefaultGateway", 64);
+                    this.txtLAN2_Gateway.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DhcpDefaultGateway", 64);
                     this.txtLAN2_DNS.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DhcpDNS", 64);
                 }
                 else
@@ -672,9 +679,7 @@ namespace WINPAC_270_Utility
                         {
                             this.txt8135_IP.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DhcpIpAddress", 64);
                             this.txt8135_Mask.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DhcpSubnetmask", 64);
-                            // As with LAN2, the 8135 gateway in DHCP mode is read from the static
-                            // DefaultGateway value.
-                            this.txt8135_Gateway.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DefaultGateway", 64);
+                            this.txt8135_Gateway.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DhcpDefaultGateway", 64);
                             this.txt8135_DNS.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DhcpDNS", 64);
                         }
                         else
