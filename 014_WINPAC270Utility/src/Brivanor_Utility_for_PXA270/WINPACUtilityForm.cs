@@ -899,7 +899,6 @@ namespace Brivanor_Utility_for_PXA270
         /// </summary>
         public String OpenDlgEXE(String pathFile)
         {
-
             // Create a new instance of the OpenFileDialog class.
             OpenFileDialog objDialog = new OpenFileDialog();
             // Set filters for file extension and default file extension.

@@ -490,7 +490,7 @@ namespace WINPAC_270_Utility
 					index = Idx;   
 				}
 				// The last account is moved into the freed slot so the slots stay packed, which
-				// FTP_Account2listview relies on; its row moves with it, so rows keep matching slots.
+				// FTP_Account2listview relies on; its row moves with it, so rows match slots.
 				if (index == FTPAccountIdx)
 				{
 					for (int i = 0; i < User_PWD_len; i++)
