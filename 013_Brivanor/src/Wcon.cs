@@ -271,7 +271,7 @@ namespace Brivanor
 				LANNOTRA.GetOSversion(buf);
 				for (int a = 0; a < buf.Length; ++a)
 				{
-					string1 += (char)buf[a];
+					string1 += buf[a];
 				}
 			}
 
@@ -284,7 +284,7 @@ namespace Brivanor
 				LANNOTRA.GetSDKversion(buf);
 				for (int a = 0; a < buf.Length; ++a)
 				{
-					string1 += (char)buf[a];
+					string1 += buf[a];
 				}
 			}
 
