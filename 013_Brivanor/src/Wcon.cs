@@ -554,25 +554,20 @@ namespace Brivanor
 			public static float VoltageOutReadBack(int slot, int ch)
 			{
 				Int16 data;
-				float vol;
 				data = LANNOTRA.I8024_VoltageHexOutReadBack(slot, ch);
 				// 16383.0f forces float division. With an integer divisor the quotient would
 				// truncate to 0 for every code below 16383.
-				vol = ((data / 16383.0f) * 20) - 10;
-				return vol;
+				return ((data / 16383.0f) * 20) - 10;
 			}
 
 			/// <summary>
-			/// Inverse of CurrentOut, in mA. For example, code 16383 reads back as 20. The local is
-			/// named vol but holds a current.
+			/// Inverse of CurrentOut, in mA. For example, code 16383 reads back as 20.
 			/// </summary>
 			public static float CurrentOutReadBack(int slot, int ch)
 			{
 				Int16 data;
-				float vol;
 				data = LANNOTRA.I8024_CurrentHexOutReadBack(slot, ch);
-				vol = ((data / 16383.0f) * 20);
-				return vol;
+				return (data / 16383.0f) * 20;
 			}
 		}
 		//******************************************
