@@ -405,11 +405,10 @@ namespace i8094MF_NET
             // throws, so neither reaches the card. The float keeps only about seven significant
             // digits, so the low millionths of large ratios may not match the decimal that was
             // written.
-            int tmp = Convert.ToInt32(ratio * 1000000);
             // The native entry point takes only the scaled integer, which is why it is kept
             // private. Callers should go through this float wrapper so the millionths scaling is
             // applied exactly once.
-            i8094MF_RATIO_INITIAL_VS(cardNo, axis1, axis2, SV, V, A, tmp);
+            i8094MF_RATIO_INITIAL_VS(cardNo, axis1, axis2, SV, V, A, Convert.ToInt32(ratio * 1000000));
         }
 
         /// <summary>
