@@ -212,7 +212,7 @@ namespace i8092_NET
 		private static extern void i8092MF_RATIO_INITIAL_VS(byte cardNo, uint SV, uint V, uint A, int ratio);
 
 		/// <summary>
-		/// This public wrapper is the only way to reach the private import below, so the
+		/// This public wrapper is the only way to reach the private import above, so the
 		/// fixed-point scaling is applied on every call.
 		/// </summary>
 		public static void i8092MF_RATIO_INITIAL(byte cardNo, uint SV, uint V, uint A, float ratio)
