@@ -17,7 +17,7 @@ namespace DCONCE
                 // This module-type value is the same in every method of a class and differs
                 // between classes. Copying a method into another class without changing it would
                 // send the wrong module type.
-                sBuf[2] = 28697;
+                sBuf[2] = 0x7019;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -41,7 +41,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28705;
+                sBuf[2] = 0x7021;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // The float to write travels in fBuf[0], not in sBuf.
@@ -53,7 +53,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28705;
+                sBuf[2] = 0x7021;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -65,7 +65,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28705;
+                sBuf[2] = 0x7021;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -78,7 +78,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28705;
+                sBuf[2] = 0x7021;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // Slot 5 is zeroed for read-back requests, unlike the writes in this class.
@@ -92,7 +92,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28705;
+                sBuf[2] = 0x7021;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = 0;
@@ -106,7 +106,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28705;
+                sBuf[2] = 0x7021;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = 0;
@@ -119,7 +119,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28705;
+                sBuf[2] = 0x7021;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -130,7 +130,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28705;
+                sBuf[2] = 0x7021;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // Slot 5 is not written here, so it keeps whatever the previous call on these
@@ -144,7 +144,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28705;
+                sBuf[2] = 0x7021;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -162,7 +162,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28706;
+                sBuf[2] = 0x7022;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -174,7 +174,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28706;
+                sBuf[2] = 0x7022;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -186,7 +186,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28706;
+                sBuf[2] = 0x7022;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -198,7 +198,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28706;
+                sBuf[2] = 0x7022;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -210,7 +210,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28706;
+                sBuf[2] = 0x7022;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -223,7 +223,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28706;
+                sBuf[2] = 0x7022;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -235,7 +235,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28706;
+                sBuf[2] = 0x7022;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // Read-backs zero slot 5 and carry the channel in slot 7. Passing the channel in
@@ -251,7 +251,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28706;
+                sBuf[2] = 0x7022;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = 0;
@@ -266,7 +266,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28706;
+                sBuf[2] = 0x7022;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = 0;
@@ -287,7 +287,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28708;
+                sBuf[2] = 0x7024;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -299,7 +299,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28708;
+                sBuf[2] = 0x7024;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -311,7 +311,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28708;
+                sBuf[2] = 0x7024;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -323,7 +323,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28708;
+                sBuf[2] = 0x7024;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -336,7 +336,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28708;
+                sBuf[2] = 0x7024;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -348,7 +348,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28708;
+                sBuf[2] = 0x7024;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -361,7 +361,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28708;
+                sBuf[2] = 0x7024;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = 0;
@@ -385,7 +385,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28723;
+                sBuf[2] = 0x7033;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = 0;
@@ -410,7 +410,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28723;
+                sBuf[2] = 0x7033;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -428,7 +428,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28723;
+                sBuf[2] = 0x7033;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -441,7 +441,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28723;
+                sBuf[2] = 0x7033;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -456,7 +456,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28723;
+                sBuf[2] = 0x7033;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -469,7 +469,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28723;
+                sBuf[2] = 0x7033;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // Slot 5 carries the channel whose value the LED display should show.
@@ -481,7 +481,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28723;
+                sBuf[2] = 0x7033;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // Slot 5 is not written before this request. After the call, slot 5 holds the
@@ -503,7 +503,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28737;
+                sBuf[2] = 0x7041;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -515,7 +515,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28737;
+                sBuf[2] = 0x7041;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -529,7 +529,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28737;
+                sBuf[2] = 0x7041;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = channel;
@@ -540,7 +540,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28737;
+                sBuf[2] = 0x7041;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // Slot 5 selects which latch to read, based on the Low_High argument. The latched
@@ -555,7 +555,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28737;
+                sBuf[2] = 0x7041;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // Slot 5 is not written, so clearing does not select a channel.
@@ -572,7 +572,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28738;
+                sBuf[2] = 0x7042;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = cdata;
@@ -583,7 +583,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28738;
+                sBuf[2] = 0x7042;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // The single-bit form zeroes slot 5 and uses slots 7 and 8 for the channel and its
@@ -598,7 +598,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28738;
+                sBuf[2] = 0x7042;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // The safe and power-on patterns use slot 5 the same way DO_13 does.
@@ -610,7 +610,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28738;
+                sBuf[2] = 0x7042;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = cdata;
@@ -621,7 +621,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28738;
+                sBuf[2] = 0x7042;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -635,7 +635,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28738;
+                sBuf[2] = 0x7042;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -647,7 +647,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28738;
+                sBuf[2] = 0x7042;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -666,7 +666,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28739;
+                sBuf[2] = 0x7043;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = cdata;

@@ -21,7 +21,7 @@ namespace DCONCE
                 // overwrite another's.
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28775;
+                sBuf[2] = 0x7067;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // sBuf[6] is cleared on every call in this file before the I7000 call, so nothing
@@ -38,7 +38,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28775;
+                sBuf[2] = 0x7067;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = cdata;
@@ -50,7 +50,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28775;
+                sBuf[2] = 0x7067;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = cdata;
@@ -61,7 +61,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28775;
+                sBuf[2] = 0x7067;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -79,7 +79,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28775;
+                sBuf[2] = 0x7067;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -94,7 +94,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28775;
+                sBuf[2] = 0x7067;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -120,7 +120,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = cdata;
@@ -132,7 +132,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -149,7 +149,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -164,7 +164,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -178,7 +178,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -198,7 +198,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = mode;
@@ -210,7 +210,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -222,7 +222,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -238,7 +238,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = mode;
@@ -250,7 +250,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // sBuf[5] is not written here, so it still holds the value left by the previous
@@ -263,7 +263,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -278,7 +278,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -290,7 +290,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -306,7 +306,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = mode;
@@ -318,7 +318,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 // sBuf[5] is set to 0 explicitly for this read, while most other reads leave it as
@@ -335,7 +335,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -349,7 +349,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -363,7 +363,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = counter;
@@ -377,7 +377,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = mode;
@@ -389,7 +389,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -404,7 +404,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = Low_High;
@@ -419,7 +419,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = Low_High;
@@ -434,7 +434,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = Low_High;
@@ -448,7 +448,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = Low_High;
@@ -464,7 +464,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = Low_High_None;
@@ -476,7 +476,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -491,7 +491,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
@@ -511,7 +511,7 @@ namespace DCONCE
             {
                 sBuf[0] = ComPort;
                 sBuf[1] = address;
-                sBuf[2] = 28800;
+                sBuf[2] = 0x7080;
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[5] = frequency_time;
@@ -537,7 +537,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32823;
+                wBuf[2] = 0x8037;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 wBuf[5] = cdata;
@@ -556,7 +556,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32833;
+                wBuf[2] = 0x8041;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 // The full 32-bit output pattern is stored in wBuf[5]. The other classes store 8-
@@ -571,7 +571,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32833;
+                wBuf[2] = 0x8041;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 // For single-bit writes the on/off value takes wBuf[5] and the channel takes
@@ -587,7 +587,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32833;
+                wBuf[2] = 0x8041;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 wBuf[6] = 0;
@@ -611,7 +611,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32834;
+                wBuf[2] = 0x8042;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 wBuf[5] = cdata;
@@ -624,7 +624,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32834;
+                wBuf[2] = 0x8042;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 wBuf[5] = on_off;
@@ -642,7 +642,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32834;
+                wBuf[2] = 0x8042;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 wBuf[6] = 0;
@@ -656,7 +656,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32834;
+                wBuf[2] = 0x8042;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 wBuf[6] = 0;
@@ -677,7 +677,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32852;
+                wBuf[2] = 0x8054;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 wBuf[5] = cdata;
@@ -690,7 +690,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32852;
+                wBuf[2] = 0x8054;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 wBuf[5] = on_off;
@@ -704,7 +704,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32852;
+                wBuf[2] = 0x8054;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 wBuf[6] = 0;
@@ -719,7 +719,7 @@ namespace DCONCE
             {
                 wBuf[0] = ComPort;
                 wBuf[1] = address;
-                wBuf[2] = 32852;
+                wBuf[2] = 0x8054;
                 wBuf[3] = CheckSum;
                 wBuf[4] = TimeOut;
                 wBuf[6] = 0;
