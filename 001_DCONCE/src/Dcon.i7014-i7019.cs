@@ -41,9 +41,8 @@ namespace DCONCE
                 // The source range comes back in fBuf: low value in slot 0, high value in slot 1.
                 LowValue = fBuf[0];
                 HighValue = fBuf[1];
-                // The error code is narrowed to ushort. A value of 0 means success, and the out
-                // values are filled in even when it is not 0.
-                return (ushort)errorCode;
+                // 0 means success, and the out values are filled in even when it is not 0.
+                return errorCode;
             }
             /// <summary>
             /// Read TargetValue of Linear mapping
@@ -71,7 +70,7 @@ namespace DCONCE
                 // value first, then high value.
                 LowValue = fBuf[0];
                 HighValue = fBuf[1];
-                return (ushort)errorCode;
+                return errorCode;
             }
         }//i7014
 
@@ -109,7 +108,7 @@ namespace DCONCE
                 // least 6 elements, or the copy throws IndexOutOfRangeException and the error code
                 // is never returned. On failure, the values copied are whatever fBuf holds.
                 for (int i = 0; i < 6; i++) fdata[i] = fBuf[i];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read a value of AI
@@ -139,7 +138,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.AnalogIn(sBuf, fBuf, szSend, szReceive);
                 AnalogValue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read a hexadecimal value of AI
@@ -169,7 +168,7 @@ namespace DCONCE
                 errorCode = I7000.AnalogInHex(sBuf, fBuf, szSend, szReceive);
                 // Hexadecimal results come back in the integer buffer at sBuf[7], not in fBuf.
                 AnalogValue = sBuf[7];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read percent value of AI
@@ -198,7 +197,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.AnalogInFsr(sBuf, fBuf, szSend, szReceive);
                 AnalogVAlue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
         }//i7015
 
@@ -231,7 +230,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.AnalogIn(sBuf, fBuf, szSend, szReceive);
                 AnalogValue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read hexadecimal value of AI
@@ -256,7 +255,7 @@ namespace DCONCE
                 errorCode = I7000.AnalogInHex(sBuf, fBuf, szSend, szReceive);
                 // The raw hexadecimal reading is returned in sBuf[7].
                 AnalogValue = sBuf[7];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read percent value of AI
@@ -280,7 +279,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.AnalogInFsr(sBuf, fBuf, szSend, szReceive);
                 AnalogValue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read the digital input status of DIO.
@@ -306,7 +305,7 @@ namespace DCONCE
                 // The digital input state is returned in sBuf[5] and narrowed to a byte, so only
                 // its low 8 bits are kept.
                 DigitalValue = (byte)sBuf[5];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Set the digital output value of DIO.
@@ -346,9 +345,9 @@ namespace DCONCE
                 // is returned. When both writes run, the result is the error code of the second
                 // write.
                 if (errorCode == 0)
-                    return (ushort)I7000.DigitalOut_7016(sBuf, fBuf, szSend, szReceive);
+                    return I7000.DigitalOut_7016(sBuf, fBuf, szSend, szReceive);
                 else
-                    return (ushort)errorCode;
+                    return errorCode;
             }
             /// <summary>
             /// Enable the Alarm function of DIO.
@@ -374,7 +373,7 @@ namespace DCONCE
                 // latch, as the parameter notes state.
                 sBuf[5] = Momentary_Latch;
                 sBuf[6] = 0;
-                return (ushort)I7000.EnableAlarm(sBuf, fBuf, szSend, szReceive);
+                return I7000.EnableAlarm(sBuf, fBuf, szSend, szReceive);
             }
             /// <summary>
             /// Disable the Alarm function of DIO.
@@ -395,7 +394,7 @@ namespace DCONCE
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
-                return (ushort)I7000.DisableAlarm(sBuf, fBuf, szSend, szReceive);
+                return I7000.DisableAlarm(sBuf, fBuf, szSend, szReceive);
             }
             /// <summary>
             /// Clear the latch status of alarm for all channel of DIO.
@@ -416,7 +415,7 @@ namespace DCONCE
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
-                return (ushort)I7000.ClearLatchAlarm(sBuf, fBuf, szSend, szReceive);
+                return I7000.ClearLatchAlarm(sBuf, fBuf, szSend, szReceive);
             }
             /// <summary>
             /// Set the Alarm Limit Value
@@ -446,7 +445,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 // The limit travels to the module in fBuf[0], not in sBuf.
                 fBuf[0] = AlarmValue;
-                return (ushort)I7000.SetAlarmLimitValue(
+                return I7000.SetAlarmLimitValue(
                     sBuf, fBuf, szSend, szReceive);
             }
             /// <summary>
@@ -479,7 +478,7 @@ namespace DCONCE
                 // The limit is read back from fBuf[0] even when errorCode is not 0. In that case
                 // it holds whatever the buffer last contained.
                 AlarmValue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read the digital alarm status and output status
@@ -508,7 +507,7 @@ namespace DCONCE
                 // digital output state in sBuf[8]. Both are narrowed to a byte.
                 AlarmState = (byte)sBuf[7];
                 Digital_Output = (byte)sBuf[8];
-                return (ushort)(errorCode);
+                return errorCode;
             }
             /// <summary>
             /// Read the counter value of the hexadecimal strings.
@@ -535,7 +534,7 @@ namespace DCONCE
                 // The counter arrives as a 16-bit value in sBuf[7]. It therefore cannot exceed
                 // 65535 as returned here.
                 CounterValue = sBuf[7];
-                return (ushort)(errorCode);
+                return errorCode;
             }
             /// <summary>
             /// Clear the counter value of digital input event.
@@ -556,7 +555,7 @@ namespace DCONCE
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
-                return (ushort)I7000.ClearEventCounter(
+                return I7000.ClearEventCounter(
                     sBuf, fBuf, szSend, szReceive);
             }
             /// <summary>
@@ -583,7 +582,7 @@ namespace DCONCE
                 // it.
                 sBuf[5] = channel;
                 sBuf[6] = 0;
-                return (ushort)I7000.SetLedDisplay(
+                return I7000.SetLedDisplay(
                     sBuf, fBuf, szSend, szReceive);
             }
             /// <summary>
@@ -610,7 +609,7 @@ namespace DCONCE
                     sBuf, fBuf, szSend, szReceive);
                 // The current display setting is returned in sBuf[5].
                 Channel = (byte)sBuf[5];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Setup Linear Mapping
@@ -642,7 +641,7 @@ namespace DCONCE
                 fBuf[1] = fSourceHigh;
                 fBuf[2] = fTargetLow;
                 fBuf[3] = fTargetHigh;
-                return (ushort)I7000.SetupLinearMapping(
+                return I7000.SetupLinearMapping(
                     sBuf, fBuf, szSend, szReceive);
             }
             /// <summary>
@@ -664,7 +663,7 @@ namespace DCONCE
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
-                return (ushort)I7000.EnableLinearMapping(
+                return I7000.EnableLinearMapping(
                     sBuf, fBuf, szSend, szReceive);
             }
             /// <summary>
@@ -686,7 +685,7 @@ namespace DCONCE
                 sBuf[3] = CheckSum;
                 sBuf[4] = TimeOut;
                 sBuf[6] = 0;
-                return (ushort)I7000.DisableLinearMapping(
+                return I7000.DisableLinearMapping(
                     sBuf, fBuf, szSend, szReceive);
             }
             /// <summary>
@@ -713,7 +712,7 @@ namespace DCONCE
                     sBuf, fBuf, szSend, szReceive);
                 // The mapping enable state is returned in sBuf[5] and narrowed to a byte.
                 MapStatus = (byte)sBuf[5];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read the LowValue and HighValue of sensor
@@ -742,7 +741,7 @@ namespace DCONCE
                 // version.
                 LowValue = fBuf[0];
                 HighValue = fBuf[1];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read the target value of the Linear Mapping
@@ -770,7 +769,7 @@ namespace DCONCE
                 // Target low value in fBuf[0], high value in fBuf[1].
                 LowValue = fBuf[0];
                 HighValue = fBuf[1];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Set the AO value of DIO.
@@ -796,7 +795,7 @@ namespace DCONCE
                 // The output value travels to the module in fBuf[0]. The range in the parameter
                 // notes is not checked here.
                 fBuf[0] = fdata;
-                return (ushort)I7000.AnalogOut(sBuf, fBuf, szSend, szReceive);
+                return I7000.AnalogOut(sBuf, fBuf, szSend, szReceive);
             }
             /// <summary>
             /// Read the channel value of AO.
@@ -822,7 +821,7 @@ namespace DCONCE
                     sBuf, fBuf, szSend, szReceive);
                 // The read-back output value comes from fBuf[0].
                 AnalogValue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
         }//i7016
 
@@ -865,7 +864,7 @@ namespace DCONCE
                 if (dataformat >= 0 && dataformat < 2)
                     for (int i = 0; i < 8; i++)
                         fdata[i] = fBuf[i];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read all values of AI
@@ -898,7 +897,7 @@ namespace DCONCE
                 // sBuf[11].
                 for (int i = 0; i < 8; i++)
                     Hexdata[i] = sBuf[i + 8];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read a value of AI
@@ -927,7 +926,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.AnalogIn(sBuf, fBuf, szSend, szReceive);
                 AnalogValue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read a hexadecimal value of AI
@@ -956,7 +955,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.AnalogInHex(sBuf, fBuf, szSend, szReceive);
                 AnalogValue = sBuf[7];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read percent value of AI
@@ -983,7 +982,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.AnalogInFsr(sBuf, fBuf, szSend, szReceive);
                 AnalogValue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
         }//i7017
 
@@ -1025,7 +1024,7 @@ namespace DCONCE
                 if (dataformat >= 0 && dataformat < 2)
                     for (int i = 0; i < 8; i++)
                         fdata[i] = fBuf[i];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read all values of AI
@@ -1054,7 +1053,7 @@ namespace DCONCE
                 // must hold at least 8 elements.
                 for (int i = 0; i < 8; i++)
                     Hexdata[i] = sBuf[i + 8];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read a value of AI
@@ -1082,7 +1081,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.AnalogIn(sBuf, fBuf, szSend, szReceive);
                 AnalogValue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read a hexadecimal value of AI
@@ -1110,7 +1109,7 @@ namespace DCONCE
                 errorCode = I7000.AnalogInHex(sBuf, fBuf, szSend, szReceive);
                 // The hexadecimal reading comes from sBuf[7], not from fBuf.
                 AnalogValue = sBuf[7];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read percent value of AI
@@ -1140,7 +1139,7 @@ namespace DCONCE
                 sBuf[7] = 0;
                 errorCode = I7000.AnalogInFsr(sBuf, fBuf, szSend, szReceive);
                 AnalogValue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
         }//i7018
 
@@ -1180,7 +1179,7 @@ namespace DCONCE
                 if (dataformat >= 0 && dataformat < 2)
                     for (int i = 0; i < 8; i++)
                         fdata[i] = fBuf[i];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read all values of AI
@@ -1209,7 +1208,7 @@ namespace DCONCE
                 // must hold at least 8 elements.
                 for (int i = 0; i < 8; i++)
                     Hexdata[i] = sBuf[i + 8];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read a value of AI
@@ -1237,7 +1236,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.AnalogIn(sBuf, fBuf, szSend, szReceive);
                 AnalogValue = fBuf[0];
-                return (ushort)errorCode;
+                return errorCode;
             }
             /// <summary>
             /// Read a hexadecimal value of AI
@@ -1266,7 +1265,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.AnalogInHex(sBuf, fBuf, szSend, szReceive);
                 AnalogValue = sBuf[7];
-                return (ushort)errorCode;
+                return errorCode;
             }
         }//i7019
     }//Dcon

@@ -164,7 +164,7 @@ namespace DCONCE
 
 					errorCode = I7000.DigitalInCounterRead (sBuf, fBuf, szSend, szReceive);
 
-					CounterValue = (ushort)(sBuf[7]);
+					CounterValue = sBuf[7];
 
 					return errorCode;
 			}
@@ -439,7 +439,7 @@ namespace DCONCE
 
 					errorCode = I7000.DigitalInCounterRead (sBuf, fBuf, szSend, szReceive);
 
-					CounterValue = (ushort)(sBuf[7]);
+					CounterValue = sBuf[7];
 
 					return errorCode;
 			}
@@ -683,7 +683,7 @@ namespace DCONCE
 
 					errorCode = I7000.DigitalInCounterRead (sBuf, fBuf, szSend, szReceive);
 
-					CounterValue = (ushort)(sBuf[7]);
+					CounterValue = sBuf[7];
 
 					return errorCode;
 			}

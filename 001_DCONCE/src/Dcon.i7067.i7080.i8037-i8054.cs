@@ -327,7 +327,7 @@ namespace DCONCE
                 sBuf[6] = 0;
                 errorCode = I7000.ReadInputSignalMode_7080(sBuf, fBuf, szSend, szReceive);
                 // Unlike the other status reads, this keeps the full 16-bit value.
-                InputSignal = (ushort)sBuf[7];
+                InputSignal = sBuf[7];
                 return errorCode;
             }
 
@@ -595,7 +595,7 @@ namespace DCONCE
                 errorCode = I8000.DigitalOutReadBack_8K(wBuf, fBuf, szSend, szReceive);
                 // The 32-bit read-back is taken from wBuf[5] even when errorCode reports a
                 // failure.
-                DigitalValue = (UInt32)wBuf[5];
+                DigitalValue = wBuf[5];
                 return errorCode;
             }
 

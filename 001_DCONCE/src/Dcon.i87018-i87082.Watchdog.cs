@@ -460,7 +460,7 @@ namespace DCONCE
                 wBuf[4] = TimeOut;
                 wBuf[5] = channel;
                 wBuf[6] = 0;
-                wBuf[8] = (byte)2;
+                wBuf[8] = 2;
                 errorCode = I87K.ReadCounter(wBuf, fBuf, szSend, szReceive);
                 CounterValue = wBuf[9];
                 // The overflow flag comes back in wBuf[10] and is narrowed to a byte.

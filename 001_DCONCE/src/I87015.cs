@@ -15,17 +15,17 @@ namespace DCONCE
             /// </summary>
             public static System.UInt16 AnalogIn(byte ComPort, byte address, byte channel, byte CheckSum, UInt16 TimeOut, out float AnalogValue)
             {
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87015;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
-                wBuf[5] = (System.UInt16)channel;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
+                wBuf[5] = channel;
                 wBuf[6] = 0x00;
 
                 errorCode =I87K.AnalogIn_87K(wBuf, fBuf, szSend, szReceive);
 
-                AnalogValue = (System.Single)fBuf[0];
+                AnalogValue = fBuf[0];
 
                 return errorCode;
 
@@ -38,21 +38,21 @@ namespace DCONCE
             {
                 // fdata must hold at least 7 elements, or the copy loop throws
                 // IndexOutOfRangeException.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87015;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
                 // The data format goes in slot 7 and chooses how the all-channel read reports its
                 // values.
-                wBuf[7] = (System.UInt16)dataformat;
+                wBuf[7] = dataformat;
 
                 errorCode =I87K.AnalogInAll_87K(wBuf, fBuf, szSend, szReceive);
                 // Exactly 7 values are copied, taken from fBuf[0] to fBuf[6].
                 for (int i = 0; i < 7; i++)
                 {
-                    fdata[i] = (System.Single)fBuf[i];
+                    fdata[i] = fBuf[i];
                 }
 
                 return errorCode;

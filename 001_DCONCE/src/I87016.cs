@@ -15,18 +15,18 @@ namespace DCONCE
             /// </summary>
             public static System.UInt16 AnalogIn(byte ComPort, byte address, byte channel, byte CheckSum, UInt16 TimeOut, out float AnalogValue)
             {
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87016;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 // The channel number goes in slot 5 for the single-channel reads.
-                wBuf[5] = (System.UInt16)channel;
+                wBuf[5] = channel;
                 wBuf[6] = 0x00;
 
                 errorCode = I87K.AnalogIn_87K(wBuf, fBuf, szSend, szReceive);
 
-                AnalogValue = (System.Single)fBuf[0];
+                AnalogValue = fBuf[0];
 
                 return errorCode;
 
@@ -39,20 +39,20 @@ namespace DCONCE
             {
                 // fdata must hold at least 4 elements, or the copy loop throws
                 // IndexOutOfRangeException.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87016;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[5] = 0x00;
                 wBuf[6] = 0x00;
-                wBuf[7] = (System.UInt16)dataformat;
+                wBuf[7] = dataformat;
 
                 errorCode = I87K.AnalogInAll_87K(wBuf, fBuf, szSend, szReceive);
                 // Exactly 4 values are copied, taken from fBuf[0] to fBuf[3].
                 for (int i = 0; i < 4; i++)
                 {
-                    fdata[i] = (System.Single)fBuf[i];
+                    fdata[i] = fBuf[i];
                 }
 
                 return errorCode;
@@ -83,12 +83,12 @@ namespace DCONCE
             {
                 // The hex code is signed in meaning but returned as UInt16; cast it to Int16 to
                 // get values below zero.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87016;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
-                wBuf[5] = (System.UInt16)channel;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
+                wBuf[5] = channel;
                 wBuf[6] = 0x00;
 
                 errorCode = I87K.AnalogInHex_87K(wBuf, fBuf, szSend, szReceive);
@@ -111,18 +111,18 @@ namespace DCONCE
             {
                 // Example: a 0.3 V reading on the -2.5 V to +2.5 V range gives 0.3 / 2.5 * 100 =
                 // 12 percent.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87016;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
-                wBuf[5] = (System.UInt16)channel;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
+                wBuf[5] = channel;
                 wBuf[6] = 0x00;
 
                 errorCode = I87K.AnalogInFsr_87K(wBuf, fBuf, szSend, szReceive);
 
                 // The percent value is read from fBuf[0], like the scaled reading.
-                AnalogValue = (System.Single)fBuf[0];
+                AnalogValue = fBuf[0];
 
                 return errorCode;
 

@@ -18,14 +18,14 @@ namespace DCONCE
             {
                 // Slots 0 to 4 are port, address, the class's fixed constant, checksum flag and
                 // timeout. Every method in these classes uses this same order.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 // Every method of this class writes this same constant into slot 2.
                 wBuf[2] = 0x87055;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 // The channel number travels in slot 5 for counter operations.
-                wBuf[5] = (System.UInt16)channel;    /* channel */
+                wBuf[5] = channel;    /* channel */
                 wBuf[6] = 0x00;
 
                 // The I87K return value is passed straight back as this method's status code.
@@ -42,12 +42,12 @@ namespace DCONCE
             {
                 // The latch mode goes in slot 5 and the latched result comes back in slot 7, so
                 // the two do not overlap.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87055;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
-                wBuf[5] = (System.UInt16)Low_High;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
+                wBuf[5] = Low_High;
                 wBuf[6] = 0x00;
 
                 // The status is held in errorCode so the latch value can be copied out before
@@ -67,11 +67,11 @@ namespace DCONCE
             public static System.UInt16 ClearDigitalInLatch(byte ComPort, byte address, byte CheckSum, UInt16 TimeOut)
             {
                 // No channel is written, because the clear applies to all input channels.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87055;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
 
                 return (I87K.ClearDigitalInLatch_87K(wBuf, fBuf, szSend, szReceive));
@@ -85,11 +85,11 @@ namespace DCONCE
             {
                 // Slot 5 is left unset before the call, because the read-back value is returned in
                 // it.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87055;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
 
                 errorCode =I87K.DigitalOutReadBack_87K(wBuf, fBuf, szSend, szReceive);

@@ -18,14 +18,14 @@ namespace DCONCE
             public static System.UInt16 DO_16(byte ComPort, byte address, System.UInt16 cdata, byte CheckSum, UInt16 TimeOut)
             {
 
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87057;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 // All 16 bits of cdata fit in the slot unchanged; bit n drives output channel n,
                 // so 0x0005 switches on channels 0 and 2.
-                wBuf[5] = (System.UInt16)cdata;
+                wBuf[5] = cdata;
                 wBuf[6] = 0x00;
 
                 return (I87K.DigitalOut_87K(wBuf, fBuf, szSend, szReceive));
@@ -41,14 +41,14 @@ namespace DCONCE
 
                 // Single-bit writes put the channel in slot 7 and the on/off flag in slot 8, not
                 // in slot 5.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87057;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
-                wBuf[7] = (System.UInt16)channel;
-                wBuf[8] = (System.UInt16)on_off;
+                wBuf[7] = channel;
+                wBuf[8] = on_off;
 
                 return (I87K.DigitalBitOut_87K(wBuf, fBuf, szSend, szReceive));
 
@@ -60,11 +60,11 @@ namespace DCONCE
             public static System.UInt16 DigitalOutReadBack(byte ComPort, byte address, byte CheckSum, UInt16 TimeOut,out System.UInt16 DigitalValue)
             {
                 // Slot 5 is not filled, because it receives the read-back state.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87057;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
 
                 errorCode =I87K.DigitalOutReadBack_87K(wBuf, fBuf, szSend, szReceive);

@@ -27,11 +27,11 @@ namespace DCONCE
             /// </summary>
             public static System.UInt16 DI_8(byte ComPort, byte address, byte CheckSum, UInt16 TimeOut,out System.Byte DigitalValue)
             {
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87058;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 // Slot 5 is cleared before the call, and the call writes the input bits back into
                 // that same slot.
                 wBuf[5] = 0x00;

@@ -21,13 +21,13 @@ namespace DCONCE
 
                 // Only the low bits that match real output channels have any effect; the value is
                 // sent as given.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87063;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 // cdata is a byte, so at most 8 bits reach the module; 0x03 sets outputs 0 and 1.
-                wBuf[5] = (System.UInt16)cdata;
+                wBuf[5] = cdata;
                 wBuf[6] = 0x00;
 
                 return (I87K.DigitalOut_87K(wBuf, fBuf, szSend, szReceive));
@@ -43,14 +43,14 @@ namespace DCONCE
 
                 // Single-channel writes use slots 7 and 8, the same layout as in the other output
                 // classes.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87063;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
-                wBuf[7] = (System.UInt16)channel;
-                wBuf[8] = (System.UInt16)on_off;
+                wBuf[7] = channel;
+                wBuf[8] = on_off;
 
                 return (I87K.DigitalBitOut_87K(wBuf, fBuf, szSend, szReceive));
 
@@ -74,11 +74,11 @@ namespace DCONCE
             public static System.UInt16 DI_4(byte ComPort, byte address, byte CheckSum, UInt16 TimeOut, out System.Byte DigitalValue)
             {
                 // Slot 5 receives the input bits, so it is not prepared before the call.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87063;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
 
                 errorCode=I87K.DigitalIn_87K(wBuf, fBuf, szSend, szReceive);
@@ -99,14 +99,14 @@ namespace DCONCE
             public static System.UInt16 DigitalInCounterRead(byte ComPort, byte address, byte channel, byte CheckSum, UInt16 TimeOut, out System.UInt16 CounterValue)
             {
                 // The counter index is passed in slot 5.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87063;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 // The same slot 5 names the channel for the counter read, the counter clear and
                 // the latch mode, so its meaning depends on the I87K routine called.
-                wBuf[5] = (System.UInt16)channel;
+                wBuf[5] = channel;
                 wBuf[6] = 0x00;
 
                 errorCode = I87K.DigitalInCounterRead_87K(wBuf, fBuf, szSend, szReceive);
@@ -127,12 +127,12 @@ namespace DCONCE
             {
                 // Clearing one channel leaves the other channels' counts as they are; only the
                 // channel in slot 5 is named.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87063;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
-                wBuf[5] = (System.UInt16)channel;    /* channel */
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
+                wBuf[5] = channel;    /* channel */
                 wBuf[6] = 0x00;
 
                 return (I87K.ClearDigitalInCounter_87K(wBuf, fBuf, szSend, szReceive));
@@ -162,14 +162,14 @@ namespace DCONCE
             {
                 // Per the summary, call ClearDigitalInLatch first so that old latch bits are not
                 // reported again.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87063;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 // The Low_High value in slot 5 selects which edge is latched; 0 means high to low,
                 // according to the parameter note.
-                wBuf[5] = (System.UInt16)Low_High;
+                wBuf[5] = Low_High;
                 wBuf[6] = 0x00;
 
                 errorCode = I87K.DigitalInLatch_87K(wBuf, fBuf, szSend, szReceive);
@@ -187,11 +187,11 @@ namespace DCONCE
             public static System.UInt16 ClearDigitalInLatch(byte ComPort, byte address, byte CheckSum, UInt16 TimeOut)
             {
                 // The latch clear takes no channel and no mode.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87063;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
 
                 return (I87K.ClearDigitalInLatch_87K(wBuf, fBuf, szSend, szReceive));
@@ -215,11 +215,11 @@ namespace DCONCE
             {
                 // Only the low output bits are meaningful; per the summary, the upper bits of the
                 // byte are don't-care.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87063;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
 
                 errorCode = I87K.DigitalOutReadBack_87K(wBuf, fBuf, szSend, szReceive);

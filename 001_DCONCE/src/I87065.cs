@@ -17,14 +17,14 @@ namespace DCONCE
             public static System.UInt16 DO_8(byte ComPort, byte address, byte cdata, byte CheckSum, UInt16 TimeOut)
             {
 
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87065;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 // Bit n of cdata drives output channel n; 0x0F switches on channels 0 to 3 and
                 // switches off 4 to 7.
-                wBuf[5] = (System.UInt16)cdata;
+                wBuf[5] = cdata;
                 wBuf[6] = 0x00;
 
                 return (I87K.DigitalOut_87K(wBuf, fBuf, szSend, szReceive));
@@ -40,14 +40,14 @@ namespace DCONCE
 
                 // The channel goes in slot 7 and the on/off flag in slot 8 for the single-bit
                 // write.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87065;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
-                wBuf[7] = (System.UInt16)channel;
-                wBuf[8] = (System.UInt16)on_off;
+                wBuf[7] = channel;
+                wBuf[8] = on_off;
 
                 return (I87K.DigitalBitOut_87K(wBuf, fBuf, szSend, szReceive));
 
@@ -59,11 +59,11 @@ namespace DCONCE
             public static System.UInt16 DigitalOutReadBack(byte ComPort, byte address, byte CheckSum, UInt16 TimeOut, out System.Byte DigitalValue)
             {
                 // Slot 5 is left for the result of the read-back.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87065;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
 
                 errorCode = I87K.DigitalOutReadBack_87K(wBuf, fBuf, szSend, szReceive);

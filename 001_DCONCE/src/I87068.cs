@@ -17,13 +17,13 @@ namespace DCONCE
             public static System.UInt16 DO_8(byte ComPort, byte address, byte cdata, byte CheckSum, UInt16 TimeOut)
             {
 
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87068;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 // Bit n of cdata drives output channel n; 0x01 switches on only channel 0.
-                wBuf[5] = (System.UInt16)cdata;
+                wBuf[5] = cdata;
                 wBuf[6] = 0x00;
 
                 return (I87K.DigitalOut_87K(wBuf, fBuf, szSend, szReceive));
@@ -39,14 +39,14 @@ namespace DCONCE
 
                 // The channel goes in slot 7 and the on/off flag in slot 8 for the single-bit
                 // write.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87068;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
-                wBuf[7] = (System.UInt16)channel;
-                wBuf[8] = (System.UInt16)on_off;
+                wBuf[7] = channel;
+                wBuf[8] = on_off;
 
                 return (I87K.DigitalBitOut_87K(wBuf, fBuf, szSend, szReceive));
 
@@ -58,11 +58,11 @@ namespace DCONCE
             public static System.UInt16 DigitalOutReadBack(byte ComPort, byte address, byte CheckSum, UInt16 TimeOut, out System.Byte DigitalValue)
             {
                 // Slot 5 is left for the result of the read-back.
-                wBuf[0] = (System.UInt16)ComPort;
-                wBuf[1] = (System.UInt16)address;
+                wBuf[0] = ComPort;
+                wBuf[1] = address;
                 wBuf[2] = 0x87068;
-                wBuf[3] = (System.UInt16)CheckSum;
-                wBuf[4] = (System.UInt16)TimeOut;
+                wBuf[3] = CheckSum;
+                wBuf[4] = TimeOut;
                 wBuf[6] = 0x00;
 
                 errorCode = I87K.DigitalOutReadBack_87K(wBuf, fBuf, szSend, szReceive);
