@@ -492,8 +492,7 @@ namespace DCONCE
                 wBuf[4] = TimeOut;
                 wBuf[5] = channel;
                 wBuf[6] = 0;
-                errorCode = I87K.ClearCounter(wBuf, fBuf, szSend, szReceive);
-                return errorCode;
+                return I87K.ClearCounter(wBuf, fBuf, szSend, szReceive);
             }
             public static UInt16 SetCounterStatus(byte ComPort, byte address, byte channel, byte SetStatus, byte CheckSum, UInt16 TimeOut)
             {
@@ -507,8 +506,7 @@ namespace DCONCE
                 // The requested status goes out in slot 8, the same slot the status read fills on
                 // return.
                 wBuf[8] = SetStatus;
-                errorCode = I87K.SetCounterStatus(wBuf, fBuf, szSend, szReceive);
-                return errorCode;
+                return I87K.SetCounterStatus(wBuf, fBuf, szSend, szReceive);
             }
             public static UInt16 ReadCounterStatus(byte ComPort, byte address, byte channel, byte CheckSum, UInt16 TimeOut, out byte GetStatus)
             {
