@@ -75,9 +75,7 @@ namespace Diag {
 
         private uint GetReg(string KeyName)
         {
-            uint buf = 0;
-            buf = WinPacNet.WinPAC.pac_RegGetDWORD(KeyName);
-            return buf;
+            return WinPacNet.WinPAC.pac_RegGetDWORD(KeyName);
         }
 
         private void SetReg(string KeyName, string assignStr, int Length)
