@@ -253,7 +253,6 @@ namespace Diag
         {
             txtDeviceName.Text = GetReg("HKEY_LOCAL_MACHINE\\Ident\\Name", 64);
             string strLAN;
-            strLAN = "";
             strLAN = GetReg("HKEY_LOCAL_MACHINE\\Services\\SMBServer\\AdapterList", 64);
             // Only an adapter list starting with "LAN1" selects LAN1; any other value, including
             // an empty one, selects LAN2.
@@ -267,7 +266,6 @@ namespace Diag
             }
 
             uint uiNotAllowAnyUser;
-            uiNotAllowAnyUser = 0;
             uiNotAllowAnyUser = GetReg("HKEY_LOCAL_MACHINE\\Services\\SMBServer\\Shares\\UseAuthentication");
             // Any value other than 1 leaves the box unchecked.
             if (uiNotAllowAnyUser == 1)
@@ -316,25 +314,18 @@ namespace Diag
         /// </summary>
         uint GetReg(string KeyName)
         {
-            uint uiRst;
-            uiRst = 0;
-            uiRst = WinPacNet.WinPAC.pac_RegGetDWORD(KeyName);
-            return uiRst;
+            return WinPacNet.WinPAC.pac_RegGetDWORD(KeyName);
         }
 
         void SetReg(string KeyName, string assignStr, int Length)
         {
-            string assignstr;
-            assignstr = assignStr;
             // For "LAN1" with Length 4 the size passed is 4 << 2 = 16.
-            WinPacNet.WinPAC.pac_RegSetString(KeyName, assignstr, (uint)(Length << 2));
+            WinPacNet.WinPAC.pac_RegSetString(KeyName, assignStr, (uint)(Length << 2));
         }
 
         void SetReg(string KeyName, uint Val)
         {
-            uint val;
-            val = Val;
-            WinPacNet.WinPAC.pac_RegSetDWORD(KeyName, val);
+            WinPacNet.WinPAC.pac_RegSetDWORD(KeyName, Val);
         }
 
         /// <summary>
