@@ -378,11 +378,11 @@ namespace Diag
                 // path.
                 key2.CreateSubKey(txtShareFolderName.Text).Close();
                 RegistryKey key3 = key2.OpenSubKey(txtShareFolderName.Text, true);
-                key3.SetValue("Path", (object)txtShareFolder.Text, RegistryValueKind.String);
+                key3.SetValue("Path", txtShareFolder.Text, RegistryValueKind.String);
 
-                key3.SetValue("Type", (object)0, RegistryValueKind.DWord);
+                key3.SetValue("Type", 0, RegistryValueKind.DWord);
                 // admin is always listed, whether or not authentication is turned on below.
-                key3.SetValue("UserList", (object)"admin;", RegistryValueKind.String);
+                key3.SetValue("UserList", "admin;", RegistryValueKind.String);
                 key3.Close();
                 key2.Close();
             }
@@ -422,7 +422,7 @@ namespace Diag
             }
 
             RegistryKey key4 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Ident", true);
-            key4.SetValue("Name", (object)txtDeviceName.Text, RegistryValueKind.String);
+            key4.SetValue("Name", txtDeviceName.Text, RegistryValueKind.String);
             key4.Close();
             // Runs last so the SMB0: service is refreshed only after every registry value above is
             // in place.
@@ -501,7 +501,7 @@ namespace Diag
             //save device name
             RegistryKey key4 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Ident", true);
             // The device name is saved here as well, before the help text is shown.
-            key4.SetValue("Name", (object)txtDeviceName.Text, RegistryValueKind.String);
+            key4.SetValue("Name", txtDeviceName.Text, RegistryValueKind.String);
             key4.Close();
 
             // show help
