@@ -279,15 +279,15 @@ namespace Diag
                 // Only the first share subkey is shown: its name becomes the network share name
                 // and its path value the folder. With no subkey yet both stay empty; a missing
                 // Shares key ends in the catch below.
-                RegistryKey key2 = key.OpenSubKey("Services\\SMBServer\\Shares", true);
-                string[] getname = key2.GetSubKeyNames();
+                RegistryKey sharesKey = key.OpenSubKey("Services\\SMBServer\\Shares", true);
+                string[] getname = sharesKey.GetSubKeyNames();
                 if (getname.Length > 0)
                 {
                     // get 1st subkey name		
                     txtShareFolder.Text = GetReg("HKEY_LOCAL_MACHINE\\Services\\SMBServer\\Shares\\" + getname[0] + "\\path",64);
                     txtShareFolderName.Text = getname[0];
                 }
-                key2.Close();
+                sharesKey.Close();
             }
             catch
             {
@@ -346,17 +346,17 @@ namespace Diag
 
             //del name from shares folder
             RegistryKey key = Microsoft.Win32.Registry.LocalMachine;
-            RegistryKey key2 = null;
+            RegistryKey sharesKey = null;
             bool isFail = false;
             try
             {
                 // Removes the first share subkey, the same one Form1_Load showed, so saving under
                 // a new name replaces that share instead of adding a second. With none yet, the
                 // share is only added.
-                key2 = key.OpenSubKey("Services\\SMBServer\\Shares", true);
-                string[] getname = key2.GetSubKeyNames();
+                sharesKey = key.OpenSubKey("Services\\SMBServer\\Shares", true);
+                string[] getname = sharesKey.GetSubKeyNames();
                 // get 1st subkey name		
-                if (getname.Length > 0) key2.DeleteSubKey(getname[0]);
+                if (getname.Length > 0) sharesKey.DeleteSubKey(getname[0]);
             }
             catch
             {
@@ -376,15 +376,15 @@ namespace Diag
                 sharefolder = sharefolder.Substring(iPos + 1);
                 // The typed share name becomes the subkey name, and Path holds the full folder
                 // path.
-                key2.CreateSubKey(txtShareFolderName.Text).Close();
-                RegistryKey key3 = key2.OpenSubKey(txtShareFolderName.Text, true);
-                key3.SetValue("Path", txtShareFolder.Text, RegistryValueKind.String);
+                sharesKey.CreateSubKey(txtShareFolderName.Text).Close();
+                RegistryKey shareKey = sharesKey.OpenSubKey(txtShareFolderName.Text, true);
+                shareKey.SetValue("Path", txtShareFolder.Text, RegistryValueKind.String);
 
-                key3.SetValue("Type", 0, RegistryValueKind.DWord);
+                shareKey.SetValue("Type", 0, RegistryValueKind.DWord);
                 // admin is always listed, whether or not authentication is turned on below.
-                key3.SetValue("UserList", "admin;", RegistryValueKind.String);
-                key3.Close();
-                key2.Close();
+                shareKey.SetValue("UserList", "admin;", RegistryValueKind.String);
+                shareKey.Close();
+                sharesKey.Close();
             }
 
 
@@ -421,9 +421,9 @@ namespace Diag
                 MessageBox.Show("The users can connect to the share folder that are the same as FTP Server.");
             }
 
-            RegistryKey key4 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Ident", true);
-            key4.SetValue("Name", txtDeviceName.Text, RegistryValueKind.String);
-            key4.Close();
+            RegistryKey identKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Ident", true);
+            identKey.SetValue("Name", txtDeviceName.Text, RegistryValueKind.String);
+            identKey.Close();
             // Runs last so the SMB0: service is refreshed only after every registry value above is
             // in place.
             System.Diagnostics.Process.Start("\\windows\\services.exe", "refresh SMB0:");
@@ -499,10 +499,10 @@ namespace Diag
         private void butHelp_Click(object sender, EventArgs e)
         {
             //save device name
-            RegistryKey key4 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Ident", true);
+            RegistryKey identKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Ident", true);
             // The device name is saved here as well, before the help text is shown.
-            key4.SetValue("Name", txtDeviceName.Text, RegistryValueKind.String);
-            key4.Close();
+            identKey.SetValue("Name", txtDeviceName.Text, RegistryValueKind.String);
+            identKey.Close();
 
             // show help
             Console.WriteLine("If you cannot connect to the folder that was set check whether the 'SMB0:' services is running.");
