@@ -143,7 +143,7 @@ namespace Diag
             this.butSetting.Size = new System.Drawing.Size(241, 26);
             this.butSetting.TabIndex = 14;
             this.butSetting.Text = "Setting";
-            this.butSetting.Click += new System.EventHandler(this.SyncTime_Click);
+            this.butSetting.Click += new System.EventHandler(this.butSetting_Click);
             // 
             // ckbNotAllowAnyUser
             // 
@@ -246,7 +246,7 @@ namespace Diag
         }
 
         /// <summary>
-        /// Fills the form from the registry; the share shown is the one SyncTime_Click later
+        /// Fills the form from the registry; the share shown is the one butSetting_Click later
         /// replaces.
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
@@ -332,7 +332,7 @@ namespace Diag
         /// The old share key is replaced first. Then the adapter, authentication and device name
         /// are written. Only after that is the SMB0: service refreshed, so it sees all of them.
         /// </summary>
-        void SyncTime_Click(object sender, EventArgs e)
+        void butSetting_Click(object sender, EventArgs e)
         {
             string sharefolder = "";
             int iPos = 0;
