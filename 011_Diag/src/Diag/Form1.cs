@@ -127,7 +127,7 @@ namespace Diag
             this.txtDeviceName.Name = "txtDeviceName";
             this.txtDeviceName.Size = new System.Drawing.Size(201, 23);
             this.txtDeviceName.TabIndex = 17;
-            this.txtDeviceName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtAutoupdateFrequency_KeyDown);
+            this.txtDeviceName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDeviceName_KeyDown);
             // 
             // labShareFolder
             // 
@@ -152,7 +152,7 @@ namespace Diag
             this.ckbNotAllowAnyUser.Name = "ckbNotAllowAnyUser";
             this.ckbNotAllowAnyUser.Size = new System.Drawing.Size(28, 28);
             this.ckbNotAllowAnyUser.TabIndex = 22;
-            this.ckbNotAllowAnyUser.CheckStateChanged += new System.EventHandler(this.ckBAutoupdate_CheckStateChanged);
+            this.ckbNotAllowAnyUser.CheckStateChanged += new System.EventHandler(this.ckbNotAllowAnyUser_CheckStateChanged);
             // 
             // cmbChoseOutputLan
             // 
@@ -163,9 +163,9 @@ namespace Diag
             this.cmbChoseOutputLan.Name = "cmbChoseOutputLan";
             this.cmbChoseOutputLan.Size = new System.Drawing.Size(239, 23);
             this.cmbChoseOutputLan.TabIndex = 29;
-            this.cmbChoseOutputLan.SelectedIndexChanged += new System.EventHandler(this.label6_ParentChanged);
-            this.cmbChoseOutputLan.SelectedValueChanged += new System.EventHandler(this.cmBServerName_SelectedValueChanged);
-            this.cmbChoseOutputLan.TextChanged += new System.EventHandler(this.cmBServerName_TextChanged);
+            this.cmbChoseOutputLan.SelectedIndexChanged += new System.EventHandler(this.cmbChoseOutputLan_SelectedIndexChanged);
+            this.cmbChoseOutputLan.SelectedValueChanged += new System.EventHandler(this.cmbChoseOutputLan_SelectedValueChanged);
+            this.cmbChoseOutputLan.TextChanged += new System.EventHandler(this.cmbChoseOutputLan_TextChanged);
             // 
             // txtShareFolder
             // 
@@ -433,10 +433,10 @@ namespace Diag
 
         #region dumyFunc
 
-        private void ckBAutoupdate_CheckStateChanged(object sender, EventArgs e)
+        private void ckbNotAllowAnyUser_CheckStateChanged(object sender, EventArgs e)
         {
         }
-        private void label6_ParentChanged(object sender, EventArgs e)
+        private void cmbChoseOutputLan_SelectedIndexChanged(object sender, EventArgs e)
         {
 
         }
@@ -447,17 +447,17 @@ namespace Diag
         }
         #endregion
 
-        private void txtAutoupdateFrequency_KeyDown(object sender, KeyEventArgs e)
+        private void txtDeviceName_KeyDown(object sender, KeyEventArgs e)
         {
 
         }
 
-        private void cmBServerName_SelectedValueChanged(object sender, EventArgs e)
+        private void cmbChoseOutputLan_SelectedValueChanged(object sender, EventArgs e)
         {
 
         }
 
-        private void cmBServerName_TextChanged(object sender, EventArgs e)
+        private void cmbChoseOutputLan_TextChanged(object sender, EventArgs e)
         {
 
         }
