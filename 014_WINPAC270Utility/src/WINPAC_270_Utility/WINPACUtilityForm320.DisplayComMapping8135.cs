@@ -680,8 +680,7 @@ namespace WINPAC_270_Utility
 				// SysIntr and IoAddress are derived from the slot. For slot 0, SysIntr is 38 and
 				// IoAddress is 4096*1+16 = 0x1010. For slot 2 they are 40 and 0x3010.
 				subkeyLAN2.SetValue("SysIntr",NDISBusNumber+slot_port,RegistryValueKind.DWord);
-				int slot = (4096*(slot_port+1)+16);
-				uint IoAddress = (uint)slot ;
+				uint IoAddress = (uint)(4096*(slot_port+1)+16) ;
 				subkeyLAN2.SetValue("IoAddress",IoAddress,RegistryValueKind.DWord);
 				subkeyLAN2.SetValue("XmitBuffer",32,RegistryValueKind.DWord);
 				subkeyLAN2.SetValue("RecvBuffer",32,RegistryValueKind.DWord);

@@ -439,8 +439,8 @@ namespace WINPAC_270_Utility
 				MessageBox.Show("Either user name field or password field  can't be null!");
 				return;
 			}
-			byte[] username = System.Text.Encoding.ASCII.GetBytes(txtFTPUsername.Text.ToString());
-			byte[] password = System.Text.Encoding.ASCII.GetBytes(txtFTPPassword.Text.ToString());
+			byte[] username = System.Text.Encoding.ASCII.GetBytes(txtFTPUsername.Text);
+			byte[] password = System.Text.Encoding.ASCII.GetBytes(txtFTPPassword.Text);
 			ListViewItem SubItem;
 			// Incremented before the limit test and undone on overflow, so FTPAccountIdx never
 			// passes 4.

@@ -394,8 +394,8 @@ namespace WINPAC_270_Utility
 			YNChoice = MessageBox.Show (messageBox, caption, buttons, icon, MB);
 			if (YNChoice == DialogResult.Yes)
 			{
-				SetReg("HKEY_LOCAL_MACHINE\\Comm\\FTPD\\DefaultDir", "\\Temp", ("\\Temp").ToString().Length);
-				SetReg("HKEY_LOCAL_MACHINE\\Comm\\HTTPD\\VROOTS\\/\\Default", "\\windows\\www\\wwwsub", ("\\windows\\www\\wwwsub").ToString().Length);
+				SetReg("HKEY_LOCAL_MACHINE\\Comm\\FTPD\\DefaultDir", "\\Temp", "\\Temp".Length);
+				SetReg("HKEY_LOCAL_MACHINE\\Comm\\HTTPD\\VROOTS\\/\\Default", "\\windows\\www\\wwwsub", "\\windows\\www\\wwwsub".Length);
 				// A single space, not an empty string, marks a cleared launch entry.
 				SetReg("HKEY_LOCAL_MACHINE\\init\\Launch81", " ", (" ").Length);
 				SetReg("HKEY_LOCAL_MACHINE\\init\\Launch82", " ", (" ").Length);
@@ -773,8 +773,7 @@ namespace WINPAC_270_Utility
 					{
 						// The cast assumes Hnd is a DWORD. It throws if a Slot entry lacks Hnd or
 						// stores it as another type.
-						int cmport_Hnd = (int)regdir2.GetValue("Hnd");
-						hcom = (IntPtr)cmport_Hnd;
+						hcom = (IntPtr)(int)regdir2.GetValue("Hnd");
 					}
 				}
 				regdir2.Close();

@@ -347,11 +347,7 @@ namespace WINPAC_270_Utility
 
 		private uint GetReg(string KeyName)
 		{
-			uint strBuf = 0;	
-		
-			strBuf = WinPAC.pac_RegGetDWORD(KeyName);
-				
-			return strBuf;
+			return WinPAC.pac_RegGetDWORD(KeyName);
 		}
 		
 		private void SetReg(string KeyName, string assignStr, int Length)
@@ -368,10 +364,7 @@ namespace WINPAC_270_Utility
 
 		private bool FindReg(string KeyName)
 		{
-			bool flag;
-
-			flag = WinPAC.pac_RegKeyExist(KeyName);
-			return flag;
+			return WinPAC.pac_RegKeyExist(KeyName);
 		}
 
 		private void buttonViewReg_Click(object sender, EventArgs e)

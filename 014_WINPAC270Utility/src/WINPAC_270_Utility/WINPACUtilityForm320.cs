@@ -89,8 +89,7 @@ namespace WINPAC_270_Utility
             Byte[] data = new Byte[32];
             _pac_GetUtilitySDKVersion(data);
             // The bytes are decoded as a wide (UTF-16) string, not as single-byte text.
-            String str = WinPAC.WideString(data);
-            return str;
+            return WinPAC.WideString(data);
         }
 
         [DllImport("advapi32.dll")]
@@ -611,9 +610,9 @@ namespace WINPAC_270_Utility
 
                 // The low four bits pick the combo entry. A stored value of 0x13 selects index 3,
                 // so the combo must already hold at least four items.
-                cmb_Bpp.SelectedIndex = (int)(GetVGABpp() & 0x0f);
+                cmb_Bpp.SelectedIndex = GetVGABpp() & 0x0f;
                 // The same low-nibble rule applies here. A raw value of 0x10 selects index 0.
-                cmb_Fre.SelectedIndex = (int)(GetVGAFreq() & 0x0f);
+                cmb_Fre.SelectedIndex = GetVGAFreq() & 0x0f;
             }
             else if (HW_ID == "C270W")
             {
@@ -653,7 +652,7 @@ namespace WINPAC_270_Utility
             // item 1. The index must be below the number of items added above, or SelectedIndex
             // throws ArgumentOutOfRangeException. The list must therefore be filled before this
             // line runs.
-            cmb_Resolution.SelectedIndex = (int)(GetVGAResolution() & 0x0f);
+            cmb_Resolution.SelectedIndex = GetVGAResolution() & 0x0f;
 
             GetDotNetCFVersion(); //.netCF
             GetSQLVersion(); //SQLCE
