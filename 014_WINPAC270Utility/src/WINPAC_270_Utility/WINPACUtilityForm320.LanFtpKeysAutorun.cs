@@ -347,7 +347,7 @@ namespace WINPAC_270_Utility
 			ListViewItem SubItem;
 			listViewFTP.Items.Clear();
 			FTPAccountIdx = -1;
-			for (i = 0; i < 5; i++)
+			for (i = 0; i < FTPAccountLimit_no; i++)
 			{
 				j = 0;
 				for (int k = 0; k < 10; k++)
@@ -445,7 +445,7 @@ namespace WINPAC_270_Utility
 			// Incremented before the limit test and undone on overflow, so FTPAccountIdx never
 			// passes 4.
 			FTPAccountIdx++;
-			if ((FTPAccountIdx + 1) > 5)
+			if ((FTPAccountIdx + 1) > FTPAccountLimit_no)
 			{
 				MessageBox.Show("The maximum number of FTP accounts you can create is 5.\nThe account over than 5th one will be unavailable.");
 				FTPAccountIdx--;
