@@ -330,26 +330,26 @@ namespace WINPAC_270_Utility
 					}
 				}
 				treeView1.ExpandAll () ;
-				bool[ , ] RegPortStatus ;
-				// Despite its name, this table holds the ports the detected cards expect, built
-				// the same way as SlotPortStatus. It is passed on to BuildReg_Portfor8142series to
+				bool[ , ] SlotPortStatus ;
+				// This table holds the ports the detected cards expect, built the same way as in
+				// Compare_RegComAndSlotCom. It is passed on to BuildReg_Portfor8142series to
 				// write the registry to match the cards.
-				RegPortStatus = new bool[ 8 , 4 ] ;	// registry status
+				SlotPortStatus = new bool[ 8 , 4 ] ;	// slot pac states
 				for( int i=0; i < WinPAC.pac_GetSlotCount(); i++ ) {
 					if( Port_Label[i].Text.IndexOf ( "8112" ) != -1 ||
 						Port_Label[i].Text.IndexOf ( "821"  ) != -1 || 
 						Port_Label[i].Text.IndexOf ( "8142" ) != -1 ) {	//8112/8122/821/8142 has two port
 						for( int j = 0 ; j < 2 ; j++ ){ 
-							RegPortStatus[i, j] = true;
+							SlotPortStatus[i, j] = true;
 						}
 					}
 					else if( Port_Label[i].Text.IndexOf ( "8114" ) != -1 ||
 							 Port_Label[i].Text.IndexOf ( "8144" ) != -1 ) {//8114 has four port
 						for( int j = 0 ; j < 4 ; j++ )
-							RegPortStatus[i, j] = true ;
+							SlotPortStatus[i, j] = true ;
 					}
 				}
-				BuildReg_Portfor8142series ( RegPortStatus, Set8114Name ) ;
+				BuildReg_Portfor8142series ( SlotPortStatus, Set8114Name ) ;
 			} catch ( Exception ex ) { MessageBox.Show ( ex.ToString () ) ; }
 		}
 		//--> timer callback for port mismatch
@@ -614,11 +614,11 @@ namespace WINPAC_270_Utility
 		private void btn8135Set_Click_1(object sender, System.EventArgs e)
 		{
 			if( rbnUseDHCP_IP.Checked == false ) {
-				if( ep.IsMatch(txt8135_IP.Text) ) {
+				if( ipAddressPattern.IsMatch(txt8135_IP.Text) ) {
 					SetReg( @"HKEY_LOCAL_MACHINE\Comm\8135\Parms\TcpIp\EnableDHCP", 0 ) ;
-					Match m = ep.Match ( txt8135_IP.Text ) ;					
+					Match m = ipAddressPattern.Match ( txt8135_IP.Text ) ;					
 					this.txt8135_IP.Text = m.ToString() ;
-					// The text box is replaced with only the part ep matched before it is saved.
+					// The text box is replaced with only the part ipAddressPattern matched before it is saved.
 					// An invalid address is not written, DHCP stays as it was, and the method
 					// keeps going with the remaining fields.
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\IpAddress",this.txt8135_IP.Text,this.txt8135_IP.Text.Length);
@@ -628,8 +628,8 @@ namespace WINPAC_270_Utility
 					if( dr == DialogResult.Retry ) { txt8135_IP.Text = ""; txt8135_IP.Focus(); }
 					else if( dr == DialogResult.Cancel )		tabControl.Focus();
 				}				
-				if( ep.IsMatch(txt8135_Mask.Text) )	{
-					Match m = ep.Match ( txt8135_Mask.Text ) ;
+				if( ipAddressPattern.IsMatch(txt8135_Mask.Text) )	{
+					Match m = ipAddressPattern.Match ( txt8135_Mask.Text ) ;
 					txt8135_Mask.Text = m.ToString() ;
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\Subnetmask", this.txt8135_Mask.Text, this.txt8135_Mask.Text.Length);
 				}
@@ -638,14 +638,14 @@ namespace WINPAC_270_Utility
 					if( dr == DialogResult.Retry )		{ txt8135_Mask.Text = ""; txt8135_Mask.Focus(); }
 					else if( dr == DialogResult.Cancel )	tabControl.Focus();
 				}
-				if( ep.IsMatch(txt8135_Gateway.Text) )	{
-					Match m = ep.Match ( txt8135_Gateway.Text ) ;
+				if( ipAddressPattern.IsMatch(txt8135_Gateway.Text) )	{
+					Match m = ipAddressPattern.Match ( txt8135_Gateway.Text ) ;
 					txt8135_Gateway.Text = m.ToString() ;
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DefaultGateway", this.txt8135_Gateway.Text, this.txt8135_Gateway.Text.Length);
 				}
 				else					SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DefaultGateway", "",User_PWD_len);
-				if( ep.IsMatch(txt8135_DNS.Text) )		{
-					Match m = ep.Match ( txt8135_DNS.Text ) ;
+				if( ipAddressPattern.IsMatch(txt8135_DNS.Text) )		{
+					Match m = ipAddressPattern.Match ( txt8135_DNS.Text ) ;
 					txt8135_DNS.Text = m.ToString() ;
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DNS", this.txt8135_DNS.Text, User_PWD_len);
 				}
@@ -673,23 +673,23 @@ namespace WINPAC_270_Utility
 				subkeyLAN.SetValue("Group","NDIS");
 				subkeyLAN.SetValue("ImagePath","8135.dll");
 
-				RegistryKey subkeyLAN2 = subkeyLAN.CreateSubKey("Parms");
-				subkeyLAN2.SetValue("BusNumber",1,RegistryValueKind.DWord);
-				subkeyLAN2.SetValue("BusType",1,RegistryValueKind.DWord);
-				subkeyLAN2.SetValue("IrqNumber",10,RegistryValueKind.DWord);
+				RegistryKey subkeyParms = subkeyLAN.CreateSubKey("Parms");
+				subkeyParms.SetValue("BusNumber",1,RegistryValueKind.DWord);
+				subkeyParms.SetValue("BusType",1,RegistryValueKind.DWord);
+				subkeyParms.SetValue("IrqNumber",10,RegistryValueKind.DWord);
 				// SysIntr and IoAddress are derived from the slot. For slot 0, SysIntr is 38 and
 				// IoAddress is 4096*1+16 = 0x1010. For slot 2 they are 40 and 0x3010.
-				subkeyLAN2.SetValue("SysIntr",NDISBusNumber+slot_port,RegistryValueKind.DWord);
+				subkeyParms.SetValue("SysIntr",NDISBusNumber+slot_port,RegistryValueKind.DWord);
 				uint IoAddress = (uint)(4096*(slot_port+1)+16) ;
-				subkeyLAN2.SetValue("IoAddress",IoAddress,RegistryValueKind.DWord);
-				subkeyLAN2.SetValue("XmitBuffer",32,RegistryValueKind.DWord);
-				subkeyLAN2.SetValue("RecvBuffer",32,RegistryValueKind.DWord);
-				subkeyLAN2.Close();
+				subkeyParms.SetValue("IoAddress",IoAddress,RegistryValueKind.DWord);
+				subkeyParms.SetValue("XmitBuffer",32,RegistryValueKind.DWord);
+				subkeyParms.SetValue("RecvBuffer",32,RegistryValueKind.DWord);
+				subkeyParms.Close();
 
-				RegistryKey subkeyLAN3 = subkeyLAN.CreateSubKey("Linkage");
+				RegistryKey subkeyLinkage = subkeyLAN.CreateSubKey("Linkage");
 				string[] set8135 = {"8135"};
-				subkeyLAN3.SetValue("Route",set8135,RegistryValueKind.MultiString);
-				subkeyLAN3.Close();
+				subkeyLinkage.SetValue("Route",set8135,RegistryValueKind.MultiString);
+				subkeyLinkage.Close();
 			}
 			subkeyLAN.Close();
 			drvLocalKey.Close();

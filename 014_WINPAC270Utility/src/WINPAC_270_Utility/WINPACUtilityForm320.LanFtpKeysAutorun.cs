@@ -17,10 +17,10 @@ namespace WINPAC_270_Utility
 				// The regex match replaces the field text, so only the matched part is stored.
 				// EnableDHCP becomes 0 only with a valid IP; the remaining fields are still
 				// written.
-				if (ep.IsMatch(txtLAN2_IP.Text))
+				if (ipAddressPattern.IsMatch(txtLAN2_IP.Text))
 				{
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\EnableDHCP", 0);
-					Match m = ep.Match(txtLAN2_IP.Text);
+					Match m = ipAddressPattern.Match(txtLAN2_IP.Text);
 					txtLAN2_IP.Text = m.ToString();
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\IpAddress", txtLAN2_IP.Text, txtLAN2_IP.Text.Length);
 				}
@@ -37,9 +37,9 @@ namespace WINPAC_270_Utility
 						tabControl.Focus();
 					}
 				}
-				if (ep.IsMatch(txtLAN2_Mask.Text))
+				if (ipAddressPattern.IsMatch(txtLAN2_Mask.Text))
 				{
-					Match m = ep.Match(txtLAN2_Mask.Text);
+					Match m = ipAddressPattern.Match(txtLAN2_Mask.Text);
 					txtLAN2_Mask.Text = m.ToString();
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\Subnetmask", txtLAN2_Mask.Text, txtLAN2_Mask.Text.Length);
 				}
@@ -56,9 +56,9 @@ namespace WINPAC_270_Utility
 						tabControl.Focus();
 					}
 				}
-				if (ep.IsMatch(txtLAN2_Gateway.Text))
+				if (ipAddressPattern.IsMatch(txtLAN2_Gateway.Text))
 				{
-					Match m = ep.Match(txtLAN2_Gateway.Text);
+					Match m = ipAddressPattern.Match(txtLAN2_Gateway.Text);
 					txtLAN2_Gateway.Text = m.ToString();
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DefaultGateway", txtLAN2_Gateway.Text, txtLAN2_Gateway.Text.Length);
 				}
@@ -68,9 +68,9 @@ namespace WINPAC_270_Utility
 					// entry.
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DefaultGateway", "", 64);
 				}
-				if (ep.IsMatch(txtLAN2_DNS.Text))
+				if (ipAddressPattern.IsMatch(txtLAN2_DNS.Text))
 				{
-					Match m = ep.Match(txtLAN2_DNS.Text);
+					Match m = ipAddressPattern.Match(txtLAN2_DNS.Text);
 					txtLAN2_DNS.Text = m.ToString();
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DNS", txtLAN2_DNS.Text, txtLAN2_DNS.Text.Length);
 				}
@@ -134,10 +134,10 @@ namespace WINPAC_270_Utility
 			{
 				// Same sequence as LAN2: DHCP off with a valid IP, and each field is validated and
 				// written on its own.
-				if (ep.IsMatch(textBoxIP.Text))
+				if (ipAddressPattern.IsMatch(textBoxIP.Text))
 				{
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\EnableDHCP", 0);
-					Match m = ep.Match(textBoxIP.Text);
+					Match m = ipAddressPattern.Match(textBoxIP.Text);
 					textBoxIP.Text = m.ToString();
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\IpAddress", textBoxIP.Text, textBoxIP.Text.Length);
 				}
@@ -154,9 +154,9 @@ namespace WINPAC_270_Utility
 						tabControl.Focus();
 					}
 				}
-				if (ep.IsMatch(textBoxMask.Text))
+				if (ipAddressPattern.IsMatch(textBoxMask.Text))
 				{
-					Match m = ep.Match(textBoxMask.Text);
+					Match m = ipAddressPattern.Match(textBoxMask.Text);
 					textBoxMask.Text = m.ToString();
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\Subnetmask", textBoxMask.Text, textBoxMask.Text.Length);
 				}
@@ -173,9 +173,9 @@ namespace WINPAC_270_Utility
 						tabControl.Focus();
 					}
 				}
-				if (ep.IsMatch(textBoxGate.Text))
+				if (ipAddressPattern.IsMatch(textBoxGate.Text))
 				{
-					Match m = ep.Match(textBoxGate.Text);
+					Match m = ipAddressPattern.Match(textBoxGate.Text);
 					textBoxGate.Text = m.ToString();
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\DefaultGateway", textBoxGate.Text, textBoxGate.Text.Length);
 				}
@@ -184,9 +184,9 @@ namespace WINPAC_270_Utility
 					// An unmatched gateway is stored as an empty value.
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\DefaultGateway", "", User_PWD_len);
 				}
-				if (ep.IsMatch(textBoxDNS.Text))
+				if (ipAddressPattern.IsMatch(textBoxDNS.Text))
 				{
-					Match m = ep.Match(textBoxDNS.Text);
+					Match m = ipAddressPattern.Match(textBoxDNS.Text);
 					textBoxDNS.Text = m.ToString();
 					SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\DNS", textBoxDNS.Text, textBoxDNS.Text.Length);
 				}

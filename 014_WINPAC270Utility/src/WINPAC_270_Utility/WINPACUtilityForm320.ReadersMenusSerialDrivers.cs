@@ -32,8 +32,8 @@ namespace WINPAC_270_Utility
 				radioButtonDHCPEnable.Checked = true;
 				// The DHCP address is probed first. When the lease value cannot be read, the
 				// fields are blanked instead of showing stale or empty Dhcp* values.
-				bool b= WinPAC.pac_RegGetString( REG_IP + "\\DhcpIpAddress", StrTemp, 64);
-				if (b)
+				bool leaseRead= WinPAC.pac_RegGetString( REG_IP + "\\DhcpIpAddress", StrTemp, 64);
+				if (leaseRead)
 				{
 					this.textBoxIP.Text  = GetReg(REG_IP + "\\DhcpIpAddress", 64);
 					this.textBoxMask.Text = GetReg(REG_IP + "\\DhcpSubnetmask" , 64);
@@ -62,8 +62,8 @@ namespace WINPAC_270_Utility
 			{
 				string StrTemp = new string(' ', 32);
 				rbnUseDHCP_IP2.Checked = true;
-				bool b= WinPAC.pac_RegGetString( REG_IP2 + "\\DhcpIpAddress", StrTemp, 64);
-				if (b)
+				bool leaseRead= WinPAC.pac_RegGetString( REG_IP2 + "\\DhcpIpAddress", StrTemp, 64);
+				if (leaseRead)
 				{
 					this.txtLAN2_IP.Text  = GetReg(REG_IP2 + "\\DhcpIpAddress", 64);
 					this.txtLAN2_Mask.Text = GetReg(REG_IP2 + "\\DhcpSubnetmask" , 64);
@@ -143,8 +143,8 @@ namespace WINPAC_270_Utility
 				{
 					string StrTemp = new string(' ', 32);
 					rbnUseDHCP_IP.Checked = true;
-					bool b= WinPAC.pac_RegGetString( REG_8135_IP + "\\DhcpIpAddress", StrTemp, 64);
-					if (b)
+					bool leaseRead= WinPAC.pac_RegGetString( REG_8135_IP + "\\DhcpIpAddress", StrTemp, 64);
+					if (leaseRead)
 					{
 						this.txt8135_IP.Text  = GetReg(REG_8135_IP + "\\DhcpIpAddress", 64);
 						this.txt8135_Mask.Text = GetReg(REG_8135_IP + "\\DhcpSubnetmask" , 64);
@@ -188,10 +188,10 @@ namespace WINPAC_270_Utility
 					textBoxS[i].Text = " " ;
 					textBoxS[i].ForeColor = Color.Black;
 					string strName = new string (' ', 30);
-					int n = pac_GetModuleName((byte)i, strName);
+					int moduleType = pac_GetModuleName((byte)i, strName);
 					// 255 marks a module that is not identified by pac_GetModuleName. Its name has
 					// to be queried over the serial link with $00M after switching to that slot.
-					if (n == 255)
+					if (moduleType == 255)
 					{
 						byte[] cmd = new byte[32];
 						textBoxS[i].ForeColor = Color.Gray;
@@ -202,7 +202,7 @@ namespace WINPAC_270_Utility
 							cmd[j] = 0;
 						}
 					}
-					else if (n > 0)
+					else if (moduleType > 0)
 					{
 						textBoxS[i].Text = strName;
 						INI.DeleteKey("Slot","slot"+i.ToString());
@@ -229,25 +229,25 @@ namespace WINPAC_270_Utility
 					textBoxS[i].Text = " " ;
 					textBoxS[i].ForeColor = Color.Black;
 					string strName = new string (' ', 30);
-					int n = pac_GetModuleName((byte)i, strName);
-					if (n == 255)
+					int moduleType = pac_GetModuleName((byte)i, strName);
+					if (moduleType == 255)
 					{
 						byte[] cmd = new byte[32];
 						WinPAC.pac_ChangeSlot(System.Convert.ToByte(i));
 						WinPAC.uart_SendCmd(hCom, WinPAC.AnsiString("$00M"), cmd); 
-						string STR = WinPAC.WideString(cmd);
+						string reply = WinPAC.WideString(cmd);
 						// The first three characters of the $00M reply are dropped, and the rest
 						// is kept as the module name. A reply shorter than three characters would
 						// throw here.
-						textBoxS[i].Text = STR.Substring(3);
-						INI.WriteString("Slot","slot"+i.ToString(),STR.Substring(3));
+						textBoxS[i].Text = reply.Substring(3);
+						INI.WriteString("Slot","slot"+i.ToString(),reply.Substring(3));
 						
 						for (int j = 0; j < 32; j++)
 						{
 							cmd[j] = 0;
 						}
 					}
-					else if (n > 0)
+					else if (moduleType > 0)
 					{
 						textBoxS[i].Text = strName;
 						if (textBoxS[i].Text == "Unknow")
@@ -298,16 +298,16 @@ namespace WINPAC_270_Utility
 		public void ReadKeyProperty()
 		{
 			TextBox[] textBoxAPpath = new TextBox[6]{txtF1_APPath,txtF2_APPath,txtF3_APPath,txtF4_APPath,txtF5_APPath,txtF6_APPath};
-			CheckBox[] textBoxCallAP = new CheckBox[6]{chkF1_APPath,chkF2_APPath,chkF3_APPath,chkF4_APPath,chkF5_APPath,chkF6_APPath};
+			CheckBox[] checkBoxCallAP = new CheckBox[6]{chkF1_APPath,chkF2_APPath,chkF3_APPath,chkF4_APPath,chkF5_APPath,chkF6_APPath};
 			for (int i=0; i<6; i++)
 			{
 				textBoxAPpath[i].Text = GetReg("HKEY_LOCAL_MACHINE\\HARDWARE\\DEVICEMAP\\KEYBD\\F"+ (i+1) +"\\AP Path", 128);
 				// Only a CallAP value of exactly 1 checks the box. Any other value, including 0,
 				// clears it.
 				if (GetReg("HKEY_LOCAL_MACHINE\\HARDWARE\\DEVICEMAP\\KEYBD\\F"+ (i+1) +"\\CallAP")==1)
-					textBoxCallAP[i].Checked = true;
+					checkBoxCallAP[i].Checked = true;
 				else
-					textBoxCallAP[i].Checked = false;
+					checkBoxCallAP[i].Checked = false;
 			}
 		}
 
@@ -326,9 +326,9 @@ namespace WINPAC_270_Utility
 
 		private void menuAbout_Click(object sender, System.EventArgs e)
 		{
-			About m = new About();
-			m.Owner = (this);
-			m.Show();
+			About about = new About();
+			about.Owner = (this);
+			about.Show();
 		}
 
 		private void menuSave_Click(object sender, System.EventArgs e)
@@ -338,11 +338,11 @@ namespace WINPAC_270_Utility
 			DialogResult result1 = MessageBox.Show(messageBoxSC, messageBoxCP,MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
 			if ( result1 == DialogResult.Yes)
 			{
-				ShowRegSavingMessage a = new ShowRegSavingMessage();
-				a.Owner = (this);
+				ShowRegSavingMessage saving = new ShowRegSavingMessage();
+				saving.Owner = (this);
 				//save without reboot
-				a.Tag = "NotReboot";
-				a.Show();			
+				saving.Tag = "NotReboot";
+				saving.Show();			
 				// The string and its length are both taken from separate DateTime.Now calls. A
 				// date change between those calls could make the length differ from the stored
 				// text.
@@ -362,12 +362,12 @@ namespace WINPAC_270_Utility
 				// The notice runs on its own thread so its modal box does not block showing the
 				// saving form.
 				ThreadStart AlertStarter = new ThreadStart(ShowDlg);
-				Thread a = new Thread(AlertStarter);				        
-				a.Start();
-				ShowRegSavingMessage b = new ShowRegSavingMessage();
-				b.Owner = (this);
-				b.Tag = "reboot";
-				b.Show();
+				Thread alert = new Thread(AlertStarter);				        
+				alert.Start();
+				ShowRegSavingMessage saving = new ShowRegSavingMessage();
+				saving.Owner = (this);
+				saving.Tag = "reboot";
+				saving.Show();
 
 				SetReg("HKEY_LOCAL_MACHINE\\LANNOTRA\\RegistryUpdate",System.DateTime.Now.ToLongDateString(), System.DateTime.Now.ToLongDateString().Length);
 				textBoxLastSaveDate.Text = System.DateTime.Now.ToLongDateString();

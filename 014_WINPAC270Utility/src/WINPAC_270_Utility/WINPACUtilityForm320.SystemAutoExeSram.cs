@@ -114,20 +114,20 @@ namespace WINPAC_270_Utility
 		private bool GetDataFlashPaired()
 		{
 			uint valtemp = 0;
-			bool flag = false;
+			bool paired = false;
 
 			valtemp = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\BuiltIn\\FlashDisk\\IsPairedFlash");
 		
 			switch (valtemp)
 			{
 				case 1:
-					flag = true;
+					paired = true;
 					break;
 				case 0:
-					flag = false;			
+					paired = false;			
 					break;
 			}
-			return flag;
+			return paired;
 		}
 
 		/// <summary>

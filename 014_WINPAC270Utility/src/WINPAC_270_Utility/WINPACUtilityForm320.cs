@@ -119,7 +119,7 @@ namespace WINPAC_270_Utility
         /// </summary>
         private const UInt32 FTP_START_ADDR = EEPROMAddr_Base + 0x3901;
 
-        public Regex ep = new Regex(
+        public Regex ipAddressPattern = new Regex(
    @"\b(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\." +
    @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\." +
    @"(25[0-5]|2[0-4][0-9]|[01]?[0-9][0-9]?)\." +
