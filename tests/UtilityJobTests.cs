@@ -8,8 +8,8 @@ using Microsoft.Win32;
 using WINPAC_270_Utility;
 using Xunit;
 
-// 014 WINPAC utility: the jobs of each tab and menu (shared/utility.md 6) through the form, read
-// back from the registry, the device's record and the controls.
+// 014 WINPAC utility: the jobs of each tab and menu through the form, read back from the
+// registry, the device's record and the controls.
 public partial class UtilityTests
 {
     static object Reg(string key, string name)
