@@ -128,8 +128,7 @@ namespace pac8024Net
                 // Maps the raw code back to volts using a step of about 20/16383 V (0.00122077),
                 // with an offset of -10 so that code 0 reads -10 V and code 16383 reads about +10
                 // V. A code of 8192 gives roughly 0.0 V.
-                float temp2 = (float)((temp1) * (0.00122077f) - 10);
-                return temp2;
+                return temp1 * 0.00122077f - 10;
             }
 
             /*
@@ -151,8 +150,7 @@ namespace pac8024Net
                 // This is the inverse of the CurrentOut scaling, so 16383 reads back as 20 mA and
                 // 8192 as about 10 mA. The division is in float, so a short value is not truncated
                 // before it is scaled.
-                float temp2 = (float)((temp1) / (16383f) * (20));
-                return temp2;
+                return temp1 / 16383f * 20;
             }
         }
 
