@@ -124,11 +124,11 @@ namespace pac8024Net
             {
                 // The raw read-back is a 16-bit short. The float conversion below treats it as a
                 // 14-bit code from 0 to 16383.
-                short temp1 = pac8024_VoltageHexOutReadBack(slot, ch);
+                short code = pac8024_VoltageHexOutReadBack(slot, ch);
                 // Maps the raw code back to volts using a step of about 20/16383 V (0.00122077),
                 // with an offset of -10 so that code 0 reads -10 V and code 16383 reads about +10
                 // V. A code of 8192 gives roughly 0.0 V.
-                return temp1 * 0.00122077f - 10;
+                return code * 0.00122077f - 10;
             }
 
             /*
@@ -146,11 +146,11 @@ namespace pac8024Net
             {
                 // The raw current read-back is treated as the same 14-bit code, where 0 means 0
                 // mA.
-                short temp1 = pac8024_CurrentHexOutReadBack(slot, ch);
+                short code = pac8024_CurrentHexOutReadBack(slot, ch);
                 // This is the inverse of the CurrentOut scaling, so 16383 reads back as 20 mA and
                 // 8192 as about 10 mA. The division is in float, so a short value is not truncated
                 // before it is scaled.
-                return temp1 / 16383f * 20;
+                return code / 16383f * 20;
             }
         }
 
