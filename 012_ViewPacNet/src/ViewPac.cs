@@ -39,8 +39,7 @@ namespace ViewPacNet
             // version text has to fit in 32 bytes.
             byte[] SDKVersion = new byte[32];
             LANNOTRA._pac_GetVIEWSDKVersion(SDKVersion);
-            string WSDKVersion = WideString(SDKVersion);
-            return WSDKVersion;
+            return WideString(SDKVersion);
         }
 
         private class LANNOTRA
@@ -60,8 +59,7 @@ namespace ViewPacNet
             // 127 come out as '?'.
             char[] CArray = new char[EncType.GetCharCount(CharStr, 0, CharStr.Length)];
             EncType.GetChars(CharStr, 0, CharStr.Length, CArray, 0);
-            string CString = new string(CArray).TrimEnd('\0');
-            return CString;
+            return new string(CArray).TrimEnd('\0');
         }
     }
 }
