@@ -58,7 +58,8 @@ namespace XWBoardNet
         public static extern int XEE_ReadNext(int Block);
 
         /// <summary>
-        /// Native code fills databuf in place with no bytes; it must hold at least no bytes.
+        /// Native code fills the first <paramref name="no"/> bytes of databuf in place; it must hold at
+        /// least that many.
         /// </summary>
         [DllImport("XWBoardSDK.dll")]
         public static extern int XEE_MultiRead(int StartBlock, int StartAddr, int no, byte[] databuf);
@@ -67,7 +68,7 @@ namespace XWBoardNet
         public static extern int XEE_RandomWrite(int Block, int Addr, int Data);
 
         /// <summary>
-        /// The first no bytes of Data are written.
+        /// The first <paramref name="no"/> bytes of Data are written.
         /// </summary>
         [DllImport("XWBoardSDK.dll")]
         public static extern int XEE_MultiWrite(int Block, int Addr, int no, byte[] Data);

@@ -50,7 +50,7 @@ EXPORT int32_t XEE_RandomWrite(int32_t b, int32_t a, int32_t d)
     return 0;
 }
 
-/* The block calls copy no bytes between the caller's byte buffer and the EEPROM. */
+/* The block calls copy `no` bytes between the caller's byte buffer and the EEPROM. */
 EXPORT int32_t XEE_MultiRead(int32_t b, int32_t a, int32_t no, uint8_t *buf)
 {
     if (!buf) return -1;
