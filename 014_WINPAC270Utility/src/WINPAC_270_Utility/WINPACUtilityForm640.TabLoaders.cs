@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO;
-using Microsoft.WindowsCE.Forms;
 using Microsoft.Win32;
 using WinPacNet;
 
