@@ -347,11 +347,11 @@ namespace Brivanor_Utility_for_PXA270
 					textBoxS[index].ForeColor = System.Drawing.Color.Black;
 
 					string SzTemp=new string (' ' , 30);
-					int val0=pac_GetModuleName((byte)index, SzTemp);
+					int moduleValue=pac_GetModuleName((byte)index, SzTemp);
 
 					// 255 selects the serial-query path; other positive results carry the name in
 					// SzTemp. Zero or negative leaves the box blank.
-					if(val0 == 255)
+					if(moduleValue == 255)
 					{
 						byte[] pbyResponseBuffer = new byte[32];
 						textBoxS[index].ForeColor = System.Drawing.Color.Gray;
@@ -360,7 +360,7 @@ namespace Brivanor_Utility_for_PXA270
 						for( int i = 0; i < 32; i++ )
 							pbyResponseBuffer[i] = (byte)(0x00);
 					}
-					else if(val0 > 0)
+					else if(moduleValue > 0)
 					{
 						textBoxS[index].Text = SzTemp;
 						// The key is deleted and then written, so the cached name for this slot is
@@ -387,9 +387,9 @@ namespace Brivanor_Utility_for_PXA270
 					textBoxS[index].ForeColor = System.Drawing.Color.Black;
 
 					string SzTemp=new string (' ' , 30);
-					int val0=pac_GetModuleName((byte)index, SzTemp);
+					int moduleValue=pac_GetModuleName((byte)index, SzTemp);
 
-					if(val0 == 255)
+					if(moduleValue == 255)
 					{
 						byte[] pbyResponseBuffer = new byte[32];
 						// The slot must be selected before the command, so the reply comes from
@@ -404,7 +404,7 @@ namespace Brivanor_Utility_for_PXA270
 						for( int i = 0; i < 32; i++ )
 							pbyResponseBuffer[i] = (byte)(0x00);
 					}
-					else if(val0 > 0)
+					else if(moduleValue > 0)
 					{
 						textBoxS[index].Text = SzTemp;
 						ini.WriteString("Slot","slot"+index,textBoxS[index].Text);
@@ -647,26 +647,26 @@ namespace Brivanor_Utility_for_PXA270
 		//import file content to registry
 		private void menuItem1_Click(object sender, System.EventArgs e)
 		{
-			string filter = new string(' ',128);
+			string fileName = new string(' ',128);
 			OpenFileDialog fd = new OpenFileDialog();
 			fd.Filter = "reg files (*.reg)|*.reg";
 			try
 			{
 				if(fd.ShowDialog() ==  DialogResult.OK)
 				{
-					filter = "";
-					filter = fd.FileName;
+					fileName = "";
+					fileName = fd.FileName;
 				}
 			}
 			catch (ArgumentException err)
 			{
 				MessageBox.Show("Unable to load file: " + err.Message);
-				filter = null;
+				fileName = null;
 			}
 			fd.Dispose();	
-			// filter holds the chosen path. On cancel it keeps its 128-space start value, on
+			// fileName holds the chosen path. On cancel it keeps its 128-space start value, on
 			// ArgumentException it is null, and it is passed on in every case.
-			_import_reg(filter);
+			_import_reg(fileName);
 
 		}
 		//export registry content to file
@@ -679,25 +679,25 @@ namespace Brivanor_Utility_for_PXA270
 		//load file to flash
 		private void menuItemStoreReg_Click(object sender, System.EventArgs e)
 		{
-			string filter = new string(' ',128);
+			string fileName = new string(' ',128);
 			OpenFileDialog fd = new OpenFileDialog();
 			fd.Filter = "das files (*.das)|*.das";
 			try
 			{
 				if(fd.ShowDialog() ==  DialogResult.OK)
 				{
-					filter = "";
-					filter = fd.FileName;
+					fileName = "";
+					fileName = fd.FileName;
 				}
 			}
 			catch (ArgumentException err)
 			{
 				MessageBox.Show("Unable to load file: " + err.Message);
-				filter = null;
+				fileName = null;
 			}
 			fd.Dispose();	
 			// The reboot prompt appears only when the store call reports success.
-			if (_store_reg_to_flash(filter, bDataFlash_Paired)) {
+			if (_store_reg_to_flash(fileName, bDataFlash_Paired)) {
 			DialogResult result = MessageBox.Show("Would you like to reboot the device for bring the registry into effect ?"
 				,"Warning !"
 				,MessageBoxButtons.YesNo

@@ -39,11 +39,11 @@ namespace Brivanor_Utility_for_PXA270
         {
             String strTemp = "";
 
-            int nSideCosts = WinPAC.pac_GetSlotCount();
+            int slotCount = WinPAC.pac_GetSlotCount();
 
-            String CmdTmp = "This tool will help you easy to use ";
+            String strMessage = "This tool will help you easy to use ";
 
-            String CmdTmp2 = "Welcome to use ";
+            String strMessage2 = "Welcome to use ";
 
             string Hdwid = HardwareID();
 
@@ -64,8 +64,8 @@ namespace Brivanor_Utility_for_PXA270
             {
                 
                 this.Text = "ViewPAC Utility [" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + "]";
-                label11.Text = CmdTmp + "ViewPAC.";
-                label10.Text = CmdTmp2 + " ViewPAC Utility";
+                label11.Text = strMessage + "ViewPAC.";
+                label10.Text = strMessage2 + " ViewPAC Utility";
                 textBox3.Visible = false;
                 panel2.Visible = false;
                 // Removes the last tab page, so this depends on the designer's tab order.
@@ -75,8 +75,8 @@ namespace Brivanor_Utility_for_PXA270
             {
              
                 this.Text = "WinPAC Utility [" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() + "]";
-                label11.Text = CmdTmp + " WinPAC - 8000.";
-                label10.Text = CmdTmp2 + " WinPAC Utility";
+                label11.Text = strMessage + " WinPAC - 8000.";
+                label10.Text = strMessage2 + " WinPAC Utility";
                 textBox3.Visible = true;
             }
 
@@ -103,8 +103,8 @@ namespace Brivanor_Utility_for_PXA270
             {
                 // A width of 320 shrinks the form to 6/7 of the working area; for example, a 320
                 // by 240 working area gives 274 by 205 when the integers are divided.
-                uint volt = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\Display\\MQ200\\CxScreen");
-                if (volt == 320)
+                uint VGARes = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\Display\\MQ200\\CxScreen");
+                if (VGARes == 320)
                 {
                     this.Height = Screen.PrimaryScreen.WorkingArea.Height * 6 / 7;
                     this.Width = Screen.PrimaryScreen.WorkingArea.Width * 6 / 7;
@@ -186,14 +186,14 @@ namespace Brivanor_Utility_for_PXA270
                 switch (WinPAC.pac_GetCPUID())
                 {
                     case 0:
-                        textBoxMtype.Text = "WP-8" + nSideCosts.ToString() + "4x (48MB)";
+                        textBoxMtype.Text = "WP-8" + slotCount.ToString() + "4x (48MB)";
                         break;
 
                     case 1:
-                        textBoxMtype.Text = "WP-8" + nSideCosts.ToString() + "4x (96MB)";
+                        textBoxMtype.Text = "WP-8" + slotCount.ToString() + "4x (96MB)";
                         break;
                     case 2:
-                        textBoxMtype.Text = "WP-8" + nSideCosts.ToString() + "3x (128MB)";
+                        textBoxMtype.Text = "WP-8" + slotCount.ToString() + "3x (128MB)";
                         break;
 
                     default:
@@ -315,14 +315,14 @@ namespace Brivanor_Utility_for_PXA270
         /// </summary>
         private int GetVGAResolution()
         {
-            uint volt = 0;
+            uint VGARes = 0;
 
             string Hdwid = HardwareID();
             if (Hdwid == "MQ200")
             {
-                volt = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\Display\\MQ200\\CxScreen");
+                VGARes = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\Display\\MQ200\\CxScreen");
 
-                switch (volt)
+                switch (VGARes)
                 {
                     case 320:
                         return 0;
@@ -338,9 +338,9 @@ namespace Brivanor_Utility_for_PXA270
             }
             else if (Hdwid == "C270W")
             {
-                volt = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\Display\\Intel\\CxScreen");
+                VGARes = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\Display\\Intel\\CxScreen");
 
-                switch (volt)
+                switch (VGARes)
                 {
                     case 640:
                         return 0;
@@ -361,9 +361,9 @@ namespace Brivanor_Utility_for_PXA270
         /// </summary>
         private int GetVGABpp()
         {
-            uint volt = 0;
-            volt = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\Display\\MQ200\\Bpp");
-            switch (volt)
+            uint VGABpp = 0;
+            VGABpp = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\Display\\MQ200\\Bpp");
+            switch (VGABpp)
             {
                 case 2:
                     return 0;
@@ -384,9 +384,9 @@ namespace Brivanor_Utility_for_PXA270
         /// </summary>
         private int GetVGAFreq()
         {
-            uint volt = 0;
-            volt = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\Display\\MQ200\\Freq");
-            switch (volt)
+            uint VGAFreq = 0;
+            VGAFreq = GetReg("HKEY_LOCAL_MACHINE\\Drivers\\Display\\MQ200\\Freq");
+            switch (VGAFreq)
             {
                 case 50:
                     return 0;
@@ -469,7 +469,7 @@ namespace Brivanor_Utility_for_PXA270
             String pszDataOut = new String(' ', 16);
             String pszDataOut2 = new String(' ', 16);
 
-            String ss;
+            String strVersion;
             ValueCnt = WinPAC.pac_RegCountValue("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\.NETCompactFramework");
             // With one value under the key only index 0 is read; any other count, including zero,
             // reads indices 0 and 1 and shows the one whose version starts with the higher digit.
@@ -487,10 +487,10 @@ namespace Brivanor_Utility_for_PXA270
                 // major versions stay a single digit; a value starting with something other than a
                 // digit makes Convert.ToInt32 throw, and equal first digits pick the second value.
                 if (Convert.ToInt32(pszDataOut.Substring(0, 1)) > Convert.ToInt32(pszDataOut2.Substring(0, 1)))
-                    ss = pszDataOut;
+                    strVersion = pszDataOut;
                 else
-                    ss = pszDataOut2;
-                textBoxDotNet.Text = ss;
+                    strVersion = pszDataOut2;
+                textBoxDotNet.Text = strVersion;
             }
 
 

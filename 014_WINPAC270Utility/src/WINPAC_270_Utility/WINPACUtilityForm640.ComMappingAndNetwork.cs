@@ -27,14 +27,14 @@ namespace WINPAC_270_Utility
                 treeView1.SelectedImageIndex = 3;
                 Key Port_Key = new Key(17);
                 int idx = 0;
-                int S0_PortCount = 1;
+                int portNumber = 1;
                 if (LANNOTRA == 1)
                 {
                     // Flag value 1 starts naming at Port_Prefix[6], number 6, instead of prefix 0,
-                    // number 1. This must stay in step with the kk == 1 branch in
+                    // number 1. This must stay in step with the set8114Name == 1 branch in
                     // MulitSerialPortWizardInit.
                     idx = 6;
-                    S0_PortCount = 6;
+                    portNumber = 6;
                 }
                 // txtBname has exactly 8 entries, so this loop assumes pac_GetSlotCount() returns
                 // 8 or fewer.
@@ -54,26 +54,26 @@ namespace WINPAC_270_Utility
                     // branch so the port numbering stays consistent.
                     if (txtBname[j].Text.IndexOf("XW507") != -1)
                     {
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
                     }
                     else if (txtBname[j].Text.IndexOf("8112") != -1 || txtBname[j].Text.IndexOf("821") != -1 || txtBname[j].Text.IndexOf("8142") != -1 || txtBname[j].Text.IndexOf("XW509") != -1)
                     {
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
                         // With the Set8114Name flag at 0, a prefix holds at most 8 ports. The 9th
                         // port moves to the next Port_Prefix entry and starts again at 1. With the
                         // flag at 1, numbering keeps going under prefix 6 with no rollover.
-                        if (S0_PortCount > 8 && LANNOTRA == 0)
+                        if (portNumber > 8 && LANNOTRA == 0)
                         {
                             idx++;
-                            S0_PortCount = 1;
+                            portNumber = 1;
                         }
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
-                        if (S0_PortCount > 8 && LANNOTRA == 0)
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
+                        if (portNumber > 8 && LANNOTRA == 0)
                         {
                             idx++;
-                            S0_PortCount = 1;
+                            portNumber = 1;
                         }
                     }
                     else if (txtBname[j].Text.IndexOf("XW511i") != -1)
@@ -82,62 +82,62 @@ namespace WINPAC_270_Utility
                         // counting past 8 under the same prefix.
                         for (int i = 0; i < 4; i++)
                         {
-                            tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                            S0_PortCount++;
+                            tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                            portNumber++;
                         }
                     }
                     else if ((txtBname[j].Text.IndexOf("8114") != -1 || txtBname[j].Text.IndexOf("8144") != -1))
                     {
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
-                        if (S0_PortCount > 8 && LANNOTRA == 0)
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
+                        if (portNumber > 8 && LANNOTRA == 0)
                         {
                             idx++;
-                            S0_PortCount = 1;
+                            portNumber = 1;
                         }
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
-                        if (S0_PortCount > 8 && LANNOTRA == 0)
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
+                        if (portNumber > 8 && LANNOTRA == 0)
                         {
                             idx++;
-                            S0_PortCount = 1;
+                            portNumber = 1;
                         }
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
-                        if (S0_PortCount > 8 && LANNOTRA == 0)
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
+                        if (portNumber > 8 && LANNOTRA == 0)
                         {
                             idx++;
-                            S0_PortCount = 1;
+                            portNumber = 1;
                         }
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
-                        if (S0_PortCount > 8 && LANNOTRA == 0)
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
+                        if (portNumber > 8 && LANNOTRA == 0)
                         {
                             idx++;
-                            S0_PortCount = 1;
+                            portNumber = 1;
                         }
                     }
                     else if (txtBname[j].Text.IndexOf("XW506") != -1)
                     {
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
-                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                        S0_PortCount++;
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
+                        tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                        portNumber++;
                     }
                     else if (txtBname[j].Text.IndexOf("XW514") != -1)
                     {
                         for (int i = 0; i < 8; i++)
                         {
-                            tn.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                            S0_PortCount++;
+                            tn.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                            portNumber++;
                         }
                     }
                 }
@@ -220,7 +220,7 @@ namespace WINPAC_270_Utility
         /// </summary>
         private void MulitSerialPortWizardInit()
         {
-            int[] S0value = new int[8] { 0, 0, 0, 0, 0, 0, 0, 0 };
+            int[] highestRegPort = new int[8] { 0, 0, 0, 0, 0, 0, 0, 0 };
             System.Windows.Forms.TextBox[] txtBname = new System.Windows.Forms.TextBox[8] { txtbS0PName, txtbS1PName, txtbS2PName, txtbS3PName, txtbS4PName, txtbS5PName, txtbS6PName, txtbS7PName };
             ShowMessage = true;
             // ReadSlot fills the name boxes first, because every check below reads their Text.
@@ -246,16 +246,16 @@ namespace WINPAC_270_Utility
             builtin_key.Close();
 
             int sub_key_count = slot_name.Length;
-            string[] slot_slot_name = new string[sub_key_count];
+            string[] slot_key_name = new string[sub_key_count];
 
             int j = 0;
             // Walks the subkey names from last to first. Only the first j entries of
-            // slot_slot_name are filled, and the rest stay null.
+            // slot_key_name are filled, and the rest stay null.
             for (; sub_key_count > 0; sub_key_count--)
             {
                 if (slot_name[sub_key_count - 1].IndexOf("Slot") != -1 || slot_name[sub_key_count - 1].IndexOf("XWBoard") != -1)
                 {
-                    slot_slot_name[j++] = slot_name[sub_key_count - 1];
+                    slot_key_name[j++] = slot_name[sub_key_count - 1];
                 }
             }
             #endregion
@@ -277,7 +277,7 @@ namespace WINPAC_270_Utility
                     {
                         // Any active driver whose Key contains a Slot or XWBoard name turns the
                         // driver-enabled icon on. This method never sets the flag back to false.
-                        if (Driver_Key.IndexOf(slot_slot_name[i]) != -1)
+                        if (Driver_Key.IndexOf(slot_key_name[i]) != -1)
                         {
                             PortDriverEnable = true;
                         }
@@ -310,9 +310,9 @@ namespace WINPAC_270_Utility
                     if (WinPacNet.WinPAC.pac_RegKeyExist(strPortMark))
                     {
                         isSlotPortExist[i, j1] = true;
-                        // S0value ends as the highest existing port number, not a count. If only
-                        // P1 and P3 exist, it holds 3.
-                        S0value[i] = j1 + 1;
+                        // highestRegPort ends as the highest existing port number, not a count. If
+                        // only P1 and P3 exist, it holds 3.
+                        highestRegPort[i] = j1 + 1;
                     }
                     else
                         isSlotPortExist[i, j1] = false;
@@ -340,10 +340,10 @@ namespace WINPAC_270_Utility
 
             Key Port_Key = new Key(17);
 
-            uint kk = GetReg("HKEY_LOCAL_MACHINE\\LANNOTRA\\Set8114Name");
-            if (kk == 0)
+            uint set8114Name = GetReg("HKEY_LOCAL_MACHINE\\LANNOTRA\\Set8114Name");
+            if (set8114Name == 0)
             {
-                int i = 0, idx = 0, S0_PortCount = 1;
+                int i = 0, idx = 0, portNumber = 1;
                 for (; i < WinPacNet.WinPAC.pac_GetSlotCount(); i++)
                 {
                     System.Windows.Forms.TreeNode root = new System.Windows.Forms.TreeNode();
@@ -361,25 +361,25 @@ namespace WINPAC_270_Utility
                                 break;
                             if (isSlotPortExist[i, j1])
                             {
-                                root.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                                S0_PortCount++;
+                                root.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                                portNumber++;
                                 // Same 8-per-prefix rollover as in the save handler, so names
                                 // match what btn_ComSaveReg_Click generates.
-                                if (S0_PortCount > 8)
+                                if (portNumber > 8)
                                 {
                                     idx++;
-                                    S0_PortCount = 1;
+                                    portNumber = 1;
                                 }
                             }
                         }
                     }
                 }
             }
-            else if (kk == 1)
+            else if (set8114Name == 1)
             {
                 // Flag value 1 starts at prefix 6, number 6, with no rollover. Any flag value
                 // other than 0 or 1 leaves the tree empty.
-                int S0_PortCount = 6;
+                int portNumber = 6;
                 int i = 0, idx = 6;
                 for (; i < WinPacNet.WinPAC.pac_GetSlotCount(); i++)
                 {
@@ -396,8 +396,8 @@ namespace WINPAC_270_Utility
                                 break;
                             if (isSlotPortExist[i, j1])
                             {
-                                root.Nodes.Add(Port_Key.Port_Prefix[idx] + S0_PortCount);
-                                S0_PortCount++;
+                                root.Nodes.Add(Port_Key.Port_Prefix[idx] + portNumber);
+                                portNumber++;
                             }
                         }
                     }
@@ -408,23 +408,23 @@ namespace WINPAC_270_Utility
             #region "get expected port count of each slot from its board name"
             // Expected port counts per board name. XW names are tested first, so an XW name is
             // never counted by the numeric tests.
-            int[] S0PortNumvalue = new int[8];
+            int[] expectedPortCount = new int[8];
             for (int j1 = 0; j1 < WinPacNet.WinPAC.pac_GetSlotCount(); j1++)
             {
                 if (txtBname[j1].Text.IndexOf("XW507") != -1)
-                    S0PortNumvalue[j1] = 1;
+                    expectedPortCount[j1] = 1;
                 else if (txtBname[j1].Text.IndexOf("XW509") != -1)
-                    S0PortNumvalue[j1] = 2;
+                    expectedPortCount[j1] = 2;
                 else if (txtBname[j1].Text.IndexOf("XW511i") != -1)
-                    S0PortNumvalue[j1] = 4;
+                    expectedPortCount[j1] = 4;
                 else if (txtBname[j1].Text.IndexOf("XW506") != -1)
-                    S0PortNumvalue[j1] = 6;
+                    expectedPortCount[j1] = 6;
                 else if (txtBname[j1].Text.IndexOf("XW514") != -1)
-                    S0PortNumvalue[j1] = 8;
+                    expectedPortCount[j1] = 8;
                 else if (txtBname[j1].Text.IndexOf("8112") != -1 || txtBname[j1].Text.IndexOf("821") != -1 || txtBname[j1].Text.IndexOf("8142") != -1)
-                    S0PortNumvalue[j1] = 2;
+                    expectedPortCount[j1] = 2;
                 else if (txtBname[j1].Text.IndexOf("8114") != -1 || txtBname[j1].Text.IndexOf("8144") != -1)
-                    S0PortNumvalue[j1] = 4;
+                    expectedPortCount[j1] = 4;
             }
 
             #endregion
@@ -436,7 +436,7 @@ namespace WINPAC_270_Utility
             {
                 // Compares the expected count against the highest registered port number. A slot
                 // with no recognised board and no port keys compares 0 with 0 and is not flagged.
-                if (S0PortNumvalue[j1] != S0value[j1])
+                if (expectedPortCount[j1] != highestRegPort[j1])
                 {
                     PMismatch_Flash[j1] = true;
                     timerPMismatch.Enabled = true;

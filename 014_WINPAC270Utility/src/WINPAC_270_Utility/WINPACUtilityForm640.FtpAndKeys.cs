@@ -226,27 +226,27 @@ namespace WINPAC_270_Utility
         private void FTP_Account2listview()
         {
             int i;
-            int FTP_New_PWD_Account_Null = 0;
+            int zeroBytes = 0;
 
-            byte[] dd = new byte[User_PWD_len];
+            byte[] name = new byte[User_PWD_len];
             listViewFTP.Items.Clear();
             FTPAccountIdx = -1;
             // The bound of 5 matches the account limit enforced in btnFTPLogin_Add_Click.
             for (i = 0; i < 5; i++)
             {
                 int j;
-                FTP_New_PWD_Account_Null = 0;
+                zeroBytes = 0;
                 for (j = 0; j < 10; j++)
                 {
                     // Only the first 10 bytes are checked. A name that is all zero there counts as
                     // empty and ends the list.
                     if (ftpconfig.username[i, j] == 0)
                     {
-                        FTP_New_PWD_Account_Null++;
+                        zeroBytes++;
                     }
                 }
                 // an empty user name ends the account list
-                if (FTP_New_PWD_Account_Null == 10) {
+                if (zeroBytes == 10) {
                     // FTPAccountIdx ends as the index of the last filled slot. It is -1 when slot
                     // 0 is empty.
                     FTPAccountIdx = i - 1;
@@ -254,11 +254,11 @@ namespace WINPAC_270_Utility
                 }
                 for (j = 0; j < User_PWD_len; j++)
                 {
-                    dd[j] = ftpconfig.username[i, j];
+                    name[j] = ftpconfig.username[i, j];
                 }
                 //byte[]2string
-                string pas2 = Encoding.ASCII.GetString(dd, 0, dd.Length);
-                ListViewItem lv = new ListViewItem(pas2);
+                string item = Encoding.ASCII.GetString(name, 0, name.Length);
+                ListViewItem lv = new ListViewItem(item);
                 lv.SubItems.Add("****");
 
                 listViewFTP.Items.Add(lv);
@@ -269,20 +269,20 @@ namespace WINPAC_270_Utility
         private Boolean FTP_Set_USRMGR(string username, string password)
         {
             Boolean bResult = false;
-            StringBuilder strTemp1 = new StringBuilder(username, User_PWD_len);
-            StringBuilder strTemp2 = new StringBuilder(password, User_PWD_len);
+            StringBuilder strUsername = new StringBuilder(username, User_PWD_len);
+            StringBuilder strPassword = new StringBuilder(password, User_PWD_len);
 
-            bResult = USRMGR_AddUser(strTemp1, strTemp2);
+            bResult = USRMGR_AddUser(strUsername, strPassword);
             return bResult;
 
         }
 
         private Boolean FTP_Account2USRMGR()
         {
-            string strTemp1, strTemp2;
+            string strUsername, strPassword;
 
-            byte[] dd = new byte[User_PWD_len];
-            byte[] cc = new byte[User_PWD_len];
+            byte[] username = new byte[User_PWD_len];
+            byte[] password = new byte[User_PWD_len];
             // Starts false, so with no accounts (FTPAccountIdx == -1) this returns false and the
             // caller shows no success message.
             Boolean bResult = false;
@@ -291,20 +291,20 @@ namespace WINPAC_270_Utility
             {
                 for (int j = 0; j < User_PWD_len; j++)
                 {
-                    dd[j] = ftpconfig.username[i, j];
-                    cc[j] = ftpconfig.password[i, j];
+                    username[j] = ftpconfig.username[i, j];
+                    password[j] = ftpconfig.password[i, j];
                 }
-                strTemp1 = Encoding.ASCII.GetString(dd, 0, dd.Length);
-                strTemp2 = Encoding.ASCII.GetString(cc, 0, cc.Length);
+                strUsername = Encoding.ASCII.GetString(username, 0, username.Length);
+                strPassword = Encoding.ASCII.GetString(password, 0, password.Length);
 
                 // Fields are zero-padded to User_PWD_len, so the text is cut at the first NUL. A
                 // name of exactly User_PWD_len characters has no NUL and is used whole.
-                if (strTemp1.IndexOf('\0') != -1)
-                    strTemp1 = strTemp1.Substring(0, strTemp1.IndexOf('\0'));
-                if (strTemp2.IndexOf('\0') != -1)
-                    strTemp2 = strTemp2.Substring(0, strTemp2.IndexOf('\0'));
+                if (strUsername.IndexOf('\0') != -1)
+                    strUsername = strUsername.Substring(0, strUsername.IndexOf('\0'));
+                if (strPassword.IndexOf('\0') != -1)
+                    strPassword = strPassword.Substring(0, strPassword.IndexOf('\0'));
 
-                bResult = FTP_Set_USRMGR(strTemp1, strTemp2);
+                bResult = FTP_Set_USRMGR(strUsername, strPassword);
 
                 // Stops at the first account USRMGR rejects. Later accounts are not registered.
                 if (!bResult) break;
@@ -315,8 +315,8 @@ namespace WINPAC_270_Utility
 
         private void FTP_DelUserFromUSRMGR(string username)
         {
-            StringBuilder strTemp1 = new StringBuilder(username, User_PWD_len);
-            USRMGR_DelUser(strTemp1);
+            StringBuilder strUsername = new StringBuilder(username, User_PWD_len);
+            USRMGR_DelUser(strUsername);
         }
 
         private void btnFTPLogin_Add_Click(object sender, System.EventArgs e)
@@ -371,13 +371,13 @@ namespace WINPAC_270_Utility
         {
             ListViewItem lv;
             int i;
-            ListView.SelectedIndexCollection aa;
+            ListView.SelectedIndexCollection selectedItems;
             if (!bRemoveItem) {
                 lv = listViewFTP.FocusedItem;
-                aa = listViewFTP.SelectedIndices;
-                foreach (int is1 in aa)
+                selectedItems = listViewFTP.SelectedIndices;
+                foreach (int index in selectedItems)
                 {
-                    i = is1;
+                    i = index;
                     txtFTPUsername.Text = listViewFTP.Items[i].SubItems[0].Text;
                     txtFTPPassword.Text = "****";
                 }
@@ -402,16 +402,16 @@ namespace WINPAC_270_Utility
             int caseSwitch = 0;
             int i;
             lv = listViewFTP.FocusedItem;
-            ListView.SelectedIndexCollection aa;
+            ListView.SelectedIndexCollection selectedItems;
             caseSwitch = 0;
             // With no selection, i stays 0 and the first slot is the one affected.
             i = caseSwitch;
             lv = listViewFTP.FocusedItem;
-            aa = listViewFTP.SelectedIndices;
+            selectedItems = listViewFTP.SelectedIndices;
             
             if (lv != null) {
-                foreach (int is1 in aa) {
-                    caseSwitch = is1;
+                foreach (int index in selectedItems) {
+                    caseSwitch = index;
                     i = caseSwitch;
                 }
 

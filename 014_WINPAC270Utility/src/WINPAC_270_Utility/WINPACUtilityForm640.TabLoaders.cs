@@ -147,11 +147,11 @@ namespace WINPAC_270_Utility
         {
             // The switch uses the tab page's Name, not its caption. Renaming a tab page in the
             // designer quietly stops its settings from loading.
-            string g_nowTab = tabControl.TabPages[tabControl.SelectedIndex].Name;
+            string nowTab = tabControl.TabPages[tabControl.SelectedIndex].Name;
 
             try
             {
-                switch (g_nowTab)
+                switch (nowTab)
                 {
                     case "tabSaveReg":
                         ReadSaveSys();
@@ -694,8 +694,8 @@ namespace WINPAC_270_Utility
                     // the first-item selection set above stays.
                     for (int i = 0; i < this.cmb8135Slot.Items.Count; i++)
                     {
-                        Int16 chkSi = Convert.ToInt16(cmb8135Slot.Items[i]);
-                        if (chkSi == slot)
+                        Int16 itemSlot = Convert.ToInt16(cmb8135Slot.Items[i]);
+                        if (itemSlot == slot)
                         {
                             this.cmb8135Slot.SelectedIndex = i;
                             break;
