@@ -119,10 +119,7 @@ namespace Brivanor_Utility_for_PXA270
 		}
 		private uint GetReg(string KeyName) 					//To get double word reg value 
 		{
-			uint dw_data;
-
-			dw_data = WinPacNet.WinPAC.pac_RegGetDWORD(KeyName);
-			return (dw_data);
+			return WinPacNet.WinPAC.pac_RegGetDWORD(KeyName);
 		}
 
 		private void SetReg(string KeyName , string assignStr , int Length)		//To assign value for String Key
@@ -358,7 +355,7 @@ namespace Brivanor_Utility_for_PXA270
 						textBoxS[index].Text = ini.ReadString("Slot","slot"+index, "");
 						timer87KnotScan.Enabled = true;
 						for( int i = 0; i < 32; i++ )
-							pbyResponseBuffer[i] = (byte)(0x00);
+							pbyResponseBuffer[i] = 0x00;
 					}
 					else if(moduleValue > 0)
 					{
@@ -402,7 +399,7 @@ namespace Brivanor_Utility_for_PXA270
 						textBoxS[index].Text = response.Substring(3);
 						ini.WriteString("Slot","slot"+index, response.Substring(3));
 						for( int i = 0; i < 32; i++ )
-							pbyResponseBuffer[i] = (byte)(0x00);
+							pbyResponseBuffer[i] = 0x00;
 					}
 					else if(moduleValue > 0)
 					{

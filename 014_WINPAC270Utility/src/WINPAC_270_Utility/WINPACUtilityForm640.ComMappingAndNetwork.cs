@@ -642,7 +642,7 @@ namespace WINPAC_270_Utility
                 parms_key.SetValue("IrqNumber", 10, RegistryValueKind.DWord);
                 // SysIntr is the base 38 plus the slot number, so slot 3 gets 41. Changing the
                 // base moves the interrupt for every slot.
-                parms_key.SetValue("SysIntr", (int)(basic_i25_sys_int + slot_port), RegistryValueKind.DWord);
+                parms_key.SetValue("SysIntr", basic_i25_sys_int + slot_port, RegistryValueKind.DWord);
                 // Worked example: slot 0 gives 0x1000*1+16 = 0x1010, and slot 2 gives 0x3010. Each
                 // slot gets its own 0x1000 window, offset by 16.
                 UInt32 i25_I_O = (UInt32)(0x1000 * (slot_port + 1) + 16);

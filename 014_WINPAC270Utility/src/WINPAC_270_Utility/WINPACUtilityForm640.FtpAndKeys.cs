@@ -34,7 +34,7 @@ namespace WINPAC_270_Utility
 
                 if (ep.IsMatch(textBoxIP.Text))
                {
-                    SetReg(@"HKEY_LOCAL_MACHINE\Comm\LAN1\Parms\TcpIp\EnableDHCP", (UInt32)0);
+                    SetReg(@"HKEY_LOCAL_MACHINE\Comm\LAN1\Parms\TcpIp\EnableDHCP", 0);
                     m = ep.Match(textBoxIP.Text);
                     // Only the matched part is kept, so text around a valid address is dropped
                     // before it is stored.
@@ -268,12 +268,10 @@ namespace WINPAC_270_Utility
 
         private Boolean FTP_Set_USRMGR(string username, string password)
         {
-            Boolean bResult = false;
             StringBuilder strUsername = new StringBuilder(username, User_PWD_len);
             StringBuilder strPassword = new StringBuilder(password, User_PWD_len);
 
-            bResult = USRMGR_AddUser(strUsername, strPassword);
-            return bResult;
+            return USRMGR_AddUser(strUsername, strPassword);
 
         }
 
@@ -370,15 +368,13 @@ namespace WINPAC_270_Utility
         private void listViewFTP_SelectedIndexChanged(object sender, System.EventArgs e)
         {
             ListViewItem lv;
-            int i;
             ListView.SelectedIndexCollection selectedItems;
             if (!bRemoveItem) {
                 lv = listViewFTP.FocusedItem;
                 selectedItems = listViewFTP.SelectedIndices;
                 foreach (int index in selectedItems)
                 {
-                    i = index;
-                    txtFTPUsername.Text = listViewFTP.Items[i].SubItems[0].Text;
+                    txtFTPUsername.Text = listViewFTP.Items[index].SubItems[0].Text;
                     txtFTPPassword.Text = "****";
                 }
             }
@@ -399,20 +395,17 @@ namespace WINPAC_270_Utility
             bRemoveItem = true;
             ListViewItem  lv;
 
-            int caseSwitch = 0;
             int i;
             lv = listViewFTP.FocusedItem;
             ListView.SelectedIndexCollection selectedItems;
-            caseSwitch = 0;
             // With no selection, i stays 0 and the first slot is the one affected.
-            i = caseSwitch;
+            i = 0;
             lv = listViewFTP.FocusedItem;
             selectedItems = listViewFTP.SelectedIndices;
             
             if (lv != null) {
                 foreach (int index in selectedItems) {
-                    caseSwitch = index;
-                    i = caseSwitch;
+                    i = index;
                 }
 
             {

@@ -376,9 +376,7 @@ namespace WINPAC_270_Utility
 
         private UInt32 GetReg(string KeyName)
         {
-            UInt32 returnValue = 0;
-            returnValue = WinPAC.pac_RegGetDWORD(KeyName);
-            return returnValue;
+            return WinPAC.pac_RegGetDWORD(KeyName);
         }
 
         private void SetReg(string KeyName, string assignStr, int Length)

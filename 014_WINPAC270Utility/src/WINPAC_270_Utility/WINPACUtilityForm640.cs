@@ -153,7 +153,7 @@ namespace WINPAC_270_Utility
             if (hardwareID.Length >= 6 && (hardwareID.IndexOf("WP8X3X", 0, 6) == 0 || hardwareID.IndexOf("WP8X5X", 0, 6) == 0))
             {
                 uint VGARes = 0;
-                VGARes = (uint)GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\MQ200\CxScreen");
+                VGARes = GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\MQ200\CxScreen");
                 // 0x140 is a screen width of 320. The form is shrunk to 6/7 of the working area,
                 // for example a height of 240 becomes 240 * 6 / 7 = 205. Multiplying before
                 // dividing keeps the integer result from losing more precision.
@@ -406,7 +406,7 @@ namespace WINPAC_270_Utility
         private bool GetDataFlashPaired()
         {
             uint FlashType = 0;
-            FlashType = (uint)GetReg(@"HKEY_LOCAL_MACHINE\Drivers\BuiltIn\FlashDisk\IsPairedFlash");
+            FlashType = GetReg(@"HKEY_LOCAL_MACHINE\Drivers\BuiltIn\FlashDisk\IsPairedFlash");
             switch (FlashType)
             {
                 case 0x01:
@@ -426,7 +426,7 @@ namespace WINPAC_270_Utility
             string hardwareID = HardwareID();
             if (hardwareID.Length >= 6 && (hardwareID.IndexOf("WP8X3X", 0, 6) == 0 || hardwareID.IndexOf("WP8X5X", 0, 6) == 0))
             {
-                VGARes = (uint)GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\MQ200\CxScreen");
+                VGARes = GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\MQ200\CxScreen");
                 switch (VGARes)
                 {
                     case 320:
@@ -443,7 +443,7 @@ namespace WINPAC_270_Utility
             }
             else if (hardwareID == "C270W" || (hardwareID.Length >= 6 && hardwareID.IndexOf("WP8X4X", 0, 6) == 0) || hardwareID.IndexOf("WP5XXX", 0, 6) == 0)
             {
-                VGARes = (uint)GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\Intel\CxScreen");
+                VGARes = GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\Intel\CxScreen");
                 switch (VGARes)
                 {
                     case 640:
@@ -461,7 +461,7 @@ namespace WINPAC_270_Utility
         private int GetVGABpp()
         {
             uint VGABpp = 0;
-            VGABpp = (uint)GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\MQ200\Bpp");
+            VGABpp = GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\MQ200\Bpp");
             switch (VGABpp)
             {
                 case 2:
@@ -483,7 +483,7 @@ namespace WINPAC_270_Utility
         private int GetVGAFreq()
         {
             uint VGAFreq = 0;
-            VGAFreq = (uint)GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\MQ200\Freq");
+            VGAFreq = GetReg(@"HKEY_LOCAL_MACHINE\Drivers\Display\MQ200\Freq");
             switch (VGAFreq)
             {
                 case 50:
