@@ -408,54 +408,48 @@ namespace WINPAC_270_Utility
                     i = index;
                 }
 
-            {
+                int j, k, l;
+                // Accounts are kept contiguous from slot 0. An empty slot is filled by
+                // moving the last account into it, then the last slot is zeroed, because
+                // FTP_Account2listview stops at the first empty user name. Account order
+                // therefore changes after a delete, and the last row moves with it.
+                if (i == FTPAccountIdx)
                 {
+                    for (j = 0; j < User_PWD_len; j++)
                     {
-                        int j, k, l;
-                        // Accounts are kept contiguous from slot 0. An empty slot is filled by
-                        // moving the last account into it, then the last slot is zeroed, because
-                        // FTP_Account2listview stops at the first empty user name. Account order
-                        // therefore changes after a delete, and the last row moves with it.
-                        if (i == FTPAccountIdx)
-                        {
-                            for (j = 0; j < User_PWD_len; j++)
-                            {
-                                ftpconfig.username[i, j] = 0;
-                                ftpconfig.password[i, j] = 0;
-                            }
-                        }
-                        else if (i < FTPAccountIdx)
-                        {
-                            for (k = 0; k < User_PWD_len; k++)
-                            {
-                                ftpconfig.username[i, k] =
-                                ftpconfig.username[FTPAccountIdx, k];
-                                ftpconfig.password[i, k] =
-                                ftpconfig.password[FTPAccountIdx, k];
-                            }
-
-                            for (l = 0; l < User_PWD_len; l++)
-                            {
-                                ftpconfig.username[FTPAccountIdx, l] = 0;
-                                ftpconfig.password[FTPAccountIdx, l] = 0;
-                            }
-                            ListViewItem lvLast = listViewFTP.Items[FTPAccountIdx];
-                            listViewFTP.Items.Remove(lvLast);
-                            listViewFTP.Items.Insert(i, lvLast);
-                        }
-
-                        listViewFTP.Items.Remove(lv);
-                        // The user name to remove comes from the text box, which the selection
-                        // handler filled with the selected item's name.
-                        FTP_DelUserFromUSRMGR(txtFTPUsername.Text);
-
-                        txtFTPUsername.Text = "";
-                        txtFTPPassword.Text = "";
-
-                        FTPAccountIdx--;
+                        ftpconfig.username[i, j] = 0;
+                        ftpconfig.password[i, j] = 0;
                     }
                 }
-            }
+                else if (i < FTPAccountIdx)
+                {
+                    for (k = 0; k < User_PWD_len; k++)
+                    {
+                        ftpconfig.username[i, k] =
+                        ftpconfig.username[FTPAccountIdx, k];
+                        ftpconfig.password[i, k] =
+                        ftpconfig.password[FTPAccountIdx, k];
+                    }
+
+                    for (l = 0; l < User_PWD_len; l++)
+                    {
+                        ftpconfig.username[FTPAccountIdx, l] = 0;
+                        ftpconfig.password[FTPAccountIdx, l] = 0;
+                    }
+                    ListViewItem lvLast = listViewFTP.Items[FTPAccountIdx];
+                    listViewFTP.Items.Remove(lvLast);
+                    listViewFTP.Items.Insert(i, lvLast);
+                }
+
+                listViewFTP.Items.Remove(lv);
+                // The user name to remove comes from the text box, which the selection
+                // handler filled with the selected item's name.
+                FTP_DelUserFromUSRMGR(txtFTPUsername.Text);
+
+                txtFTPUsername.Text = "";
+                txtFTPPassword.Text = "";
+
+                FTPAccountIdx--;
             
             }
 
