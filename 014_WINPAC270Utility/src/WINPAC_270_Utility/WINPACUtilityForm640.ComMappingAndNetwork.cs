@@ -446,13 +446,13 @@ namespace WINPAC_270_Utility
             }
             #endregion
 
-            RegistryKey temp_key_2nd = HKLM.OpenSubKey("LANNOTRA", true);
+            RegistryKey lannotra_key = HKLM.OpenSubKey("LANNOTRA", true);
             // The default false is returned when the value is absent. Its string "False" triggers
             // writing 0, so the read below finds a value.
-            Object ref_data = temp_key_2nd.GetValue("Set8114Name", false);
+            Object ref_data = lannotra_key.GetValue("Set8114Name", false);
             if (ref_data.ToString() == false.ToString())
                 WinPacNet.WinPAC.pac_RegSetDWORD("HKEY_LOCAL_MACHINE\\LANNOTRA\\Set8114Name", 0);
-            temp_key_2nd.Close();
+            lannotra_key.Close();
 
             uint LANNOTRA = GetReg("HKEY_LOCAL_MACHINE\\LANNOTRA\\Set8114Name");
             // The checkboxes mirror the flag: 0 checks checkNSA, and any other value checks

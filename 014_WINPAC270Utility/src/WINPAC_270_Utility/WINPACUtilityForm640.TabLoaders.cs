@@ -731,14 +731,14 @@ namespace WINPAC_270_Utility
                     // timer is started.
                     if (moduleValue == 0xff)
                     {
-                        byte[] sendBuff = new byte[32];
+                        byte[] replyBuff = new byte[32];
                         textBoxS[i].ForeColor = Color.Gray;
                         textBoxS[i].Text = oTini.ReadString("Slot", "slot" + System.Convert.ToString(i), "");
                         this.timer87KnotScan.Enabled = true;
 
                         for (int j = 0; j < 32; j++)
                         {
-                            sendBuff[j] = 0x00;
+                            replyBuff[j] = 0x00;
                         }
                     }
                     else if (moduleValue > 0)
@@ -782,21 +782,21 @@ namespace WINPAC_270_Utility
 
                     if (moduleValue == 0xff)
                     {
-                        byte[] sendBuff = new byte[32];
+                        byte[] replyBuff = new byte[32];
 
                         // The slot is selected before "$00M" is sent, so the reply comes from that
                         // slot's module.
                         WinPAC.pac_ChangeSlot(System.Convert.ToByte(i));
-                        WinPAC.uart_SendCmd(fd, WinPAC.AnsiString("$00M"), sendBuff);
-                        string strSendBuff = WinPAC.WideString(sendBuff);
+                        WinPAC.uart_SendCmd(fd, WinPAC.AnsiString("$00M"), replyBuff);
+                        string strReply = WinPAC.WideString(replyBuff);
                         // The first three characters of the reply are dropped, leaving only the
                         // module name.
-                        textBoxS[i].Text = strSendBuff.Substring(3);
-                        oTini.WriteString("Slot", "slot" + System.Convert.ToString(i), strSendBuff.Substring(3));
+                        textBoxS[i].Text = strReply.Substring(3);
+                        oTini.WriteString("Slot", "slot" + System.Convert.ToString(i), strReply.Substring(3));
 
                         for (int j = 0; j < 32; j++)
                         {
-                            sendBuff[j] = 0x00;
+                            replyBuff[j] = 0x00;
                         }
                     }
                     else if (moduleValue > 0)
