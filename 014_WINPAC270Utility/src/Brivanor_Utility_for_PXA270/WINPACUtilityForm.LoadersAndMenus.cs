@@ -531,15 +531,15 @@ namespace Brivanor_Utility_for_PXA270
 				// The notice runs on its own thread so its modal box does not hold up the save.
 				// The two 500 ms pauses let it appear and let the save finish before the reboot
 				// thread starts.
-				ThreadStart ts1 = new ThreadStart(this.ShowDlg);
-				ThreadStart ts2 = new ThreadStart(this.ReBoot);
-				Thread thr1 = new Thread(ts1);
-				Thread thr2 = new Thread(ts2);
-				thr1.Start();
+				ThreadStart showDlgStart = new ThreadStart(this.ShowDlg);
+				ThreadStart rebootStart = new ThreadStart(this.ReBoot);
+				Thread showDlgThread = new Thread(showDlgStart);
+				Thread rebootThread = new Thread(rebootStart);
+				showDlgThread.Start();
 				Thread.Sleep(500);
 				WinPacNet.WinPAC.pac_RegSave(@"HKEY_LOCAL_MACHINE");
 				Thread.Sleep(500);                      
-				thr2.Start();
+				rebootThread.Start();
 			}
 		}
 

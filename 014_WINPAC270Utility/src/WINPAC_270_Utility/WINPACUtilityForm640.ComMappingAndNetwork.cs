@@ -630,7 +630,7 @@ namespace WINPAC_270_Utility
             // --- build driver key values
             if (slot_port >= 0)
             {
-                int basic_i25_sys_int = 38;
+                int base_sys_intr = 38;
                 temp_key.SetValue("DisplayName", "8135 Fast Ethernet Adapter");
                 temp_key.SetValue("Group", "NDIS");
                 temp_key.SetValue("ImagePath", "8135.dll");
@@ -642,11 +642,11 @@ namespace WINPAC_270_Utility
                 parms_key.SetValue("IrqNumber", 10, RegistryValueKind.DWord);
                 // SysIntr is the base 38 plus the slot number, so slot 3 gets 41. Changing the
                 // base moves the interrupt for every slot.
-                parms_key.SetValue("SysIntr", basic_i25_sys_int + slot_port, RegistryValueKind.DWord);
+                parms_key.SetValue("SysIntr", base_sys_intr + slot_port, RegistryValueKind.DWord);
                 // Worked example: slot 0 gives 0x1000*1+16 = 0x1010, and slot 2 gives 0x3010. Each
                 // slot gets its own 0x1000 window, offset by 16.
-                UInt32 i25_I_O = (UInt32)(0x1000 * (slot_port + 1) + 16);
-                parms_key.SetValue("IoAddress", i25_I_O, RegistryValueKind.DWord);
+                UInt32 io_address = (UInt32)(0x1000 * (slot_port + 1) + 16);
+                parms_key.SetValue("IoAddress", io_address, RegistryValueKind.DWord);
                 parms_key.SetValue("XmitBuffer", 32, RegistryValueKind.DWord);
                 parms_key.SetValue("RecvBuffer", 32, RegistryValueKind.DWord);
                 parms_key.Close();

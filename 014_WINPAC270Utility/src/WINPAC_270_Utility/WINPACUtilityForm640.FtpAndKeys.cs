@@ -333,8 +333,8 @@ namespace WINPAC_270_Utility
             }
 
             //string2byte[] transfer
-            byte[] userpwd = Encoding.ASCII.GetBytes(txtFTPUsername.Text.ToString());
-            byte[] passwordpwd = Encoding.ASCII.GetBytes(txtFTPPassword.Text.ToString());
+            byte[] usernameBytes = Encoding.ASCII.GetBytes(txtFTPUsername.Text.ToString());
+            byte[] passwordBytes = Encoding.ASCII.GetBytes(txtFTPPassword.Text.ToString());
 
             // The index is advanced first and rolled back when the slot would be a 6th account, so
             // FTPAccountIdx never goes past 4.
@@ -352,13 +352,13 @@ namespace WINPAC_270_Utility
                 lv.SubItems.Add("****");
                 listViewFTP.Items.Add(lv);
                 int i;
-                for (i = 0; i < userpwd.Length; i++)
+                for (i = 0; i < usernameBytes.Length; i++)
                 {
-                    ftpconfig.username[FTPAccountIdx, i] = userpwd[i];
+                    ftpconfig.username[FTPAccountIdx, i] = usernameBytes[i];
                 }
-                for (i = 0; i < passwordpwd.Length; i++)
+                for (i = 0; i < passwordBytes.Length; i++)
                 {
-                    ftpconfig.password[FTPAccountIdx, i] = passwordpwd[i];
+                    ftpconfig.password[FTPAccountIdx, i] = passwordBytes[i];
                 }
             }
             txtFTPUsername.Text = "";
