@@ -399,9 +399,9 @@ namespace WINPAC_270_Utility
 
         public void ReadSaveSys()
         {
-            UInt32 checkRegValue = 0;
-            UInt32 checkRegValue1 = 0;
-            UInt32 checkRegValue2 = 0;
+            UInt32 autoHide = 0;
+            UInt32 onTop = 0;
+            UInt32 emptyDesktop = 0;
 
 
             this.textBoxHTTP.Text = " ";
@@ -411,22 +411,22 @@ namespace WINPAC_270_Utility
 
 
 
-            checkRegValue = GetReg("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Shell\\AutoHide\\Default");
-            if (checkRegValue == 1)
+            autoHide = GetReg("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Shell\\AutoHide\\Default");
+            if (autoHide == 1)
                 this.checkBoxAutoHide.Checked = true;
             else
                 this.checkBoxAutoHide.Checked = false;
             //Task Bar auto Hide
 
-            checkRegValue1 = GetReg("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Shell\\OnTop\\Default");
-            if (checkRegValue1 == 1)
+            onTop = GetReg("HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Shell\\OnTop\\Default");
+            if (onTop == 1)
                 this.checkBoxOnTop.Checked = true;
             else
                 this.checkBoxOnTop.Checked = false;
             //Task Bar Always on Top (please reboot)
 
-            checkRegValue2 = GetReg("HKEY_LOCAL_MACHINE\\LANNOTRA\\emptydesktop");
-            if (checkRegValue2 == 1)
+            emptyDesktop = GetReg("HKEY_LOCAL_MACHINE\\LANNOTRA\\emptydesktop");
+            if (emptyDesktop == 1)
                 this.checkBoxemptydesktop.Checked = true;
             else
                 this.checkBoxemptydesktop.Checked = false;
@@ -442,31 +442,31 @@ namespace WINPAC_270_Utility
         }
         public void ReadFTPCfg()
         {
-            UInt32 checkRegValue = 0;
-            UInt32 checkRegValue1 = 0;
+            UInt32 ftpEnabled = 0;
+            UInt32 allowAnonymous = 0;
             //FTP Server
-            checkRegValue = GetReg("HKEY_LOCAL_MACHINE\\Comm\\FTPD\\IsEnabled");
-            checkRegValue1 = GetReg("HKEY_LOCAL_MACHINE\\Comm\\FTPD\\AllowAnonymous");
+            ftpEnabled = GetReg("HKEY_LOCAL_MACHINE\\Comm\\FTPD\\IsEnabled");
+            allowAnonymous = GetReg("HKEY_LOCAL_MACHINE\\Comm\\FTPD\\AllowAnonymous");
 
             //FTP
             this.textBoxFTP.Text = " ";
             this.textBoxFTP.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\FTPD\\DefaultDir", 64);
 
             // Any nonzero IsEnabled counts as enabled. Only 0 selects Disable.
-            if (checkRegValue == 0)
+            if (ftpEnabled == 0)
                 this.radioButtonFTPDisable.Checked = true;
             else
                 this.radioButtonFTPEnable.Checked = true;
 
             //Anonymous Logon
-            if (checkRegValue1 == 0)
+            if (allowAnonymous == 0)
                 this.radioButtonUnallow.Checked = true;
             else
                 this.radioButtonAllow.Checked = true;
 
             //Anonymous Upload 
-            checkRegValue1 = GetReg("HKEY_LOCAL_MACHINE\\Comm\\FTPD\\AllowAnonymousUpload");
-            if (checkRegValue1 == 0)
+            allowAnonymous = GetReg("HKEY_LOCAL_MACHINE\\Comm\\FTPD\\AllowAnonymousUpload");
+            if (allowAnonymous == 0)
                 this.radioButtonUnAllowUpload.Checked = true;
             else
                 this.radioButtonAllowUpload.Checked = true;
@@ -563,9 +563,9 @@ namespace WINPAC_270_Utility
             }
 
             //LAN2
-            UInt32 checkRegValue2 = 0;
-            checkRegValue2 = GetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\EnableDHCP");
-            if (checkRegValue2 == 0)
+            UInt32 enableDhcpLan2 = 0;
+            enableDhcpLan2 = GetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\EnableDHCP");
+            if (enableDhcpLan2 == 0)
             {
                 this.rbnDirAssign_IP2.Checked = true;
                 this.txtLAN2_IP.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\IpAddress", 64);
@@ -573,7 +573,7 @@ namespace WINPAC_270_Utility
                 this.txtLAN2_Gateway.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DefaultGateway", 64);
                 this.txtLAN2_DNS.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DNS", 64);
             }
-            else if (checkRegValue2 == 1)
+            else if (enableDhcpLan2 == 1)
             {//dynamically assign IP from DHCP server  
                 string returnValue = new string(' ', 32);
                 this.rbnUseDHCP_IP2.Checked = true;
@@ -657,9 +657,9 @@ namespace WINPAC_270_Utility
                         this.lbl8135inSlot.Text = "";
                     }
 
-                    UInt32 checkRegValue3 = 0;
-                    checkRegValue3 = GetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\EnableDHCP");
-                    if (checkRegValue3 == 0)
+                    UInt32 enableDhcp8135 = 0;
+                    enableDhcp8135 = GetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\EnableDHCP");
+                    if (enableDhcp8135 == 0)
                     {
                         this.rbnDirAssign_IP.Checked = true;
                         this.txt8135_IP.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\IpAddress", 64);
@@ -667,7 +667,7 @@ namespace WINPAC_270_Utility
                         this.txt8135_Gateway.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DefaultGateway", 64);
                         this.txt8135_DNS.Text = GetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DNS", 64);
                     }
-                    else if (checkRegValue3 == 1)
+                    else if (enableDhcp8135 == 1)
                     {
                         //dynamically assign IP from DHCP server  
                         string returnValue = new string(' ', 32);
