@@ -22,7 +22,7 @@ namespace Brivanor_Utility_for_PXA270
         }
 
         String[] strBatteryState = new string[2];
-        public System.Text.RegularExpressions.Regex ep = new Regex(@"^([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])$");
+        public System.Text.RegularExpressions.Regex ipAddressPattern = new Regex(@"^([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])\.([01]?\d\d?|2[0-4]\d|25[0-5])$");
         private string RegPort_subPath = "Drivers\\BuiltOut";
               public bool[] PMismatch_Flash = new bool[8];
 
@@ -644,7 +644,7 @@ namespace Brivanor_Utility_for_PXA270
             {
                 // EnableDHCP is set to 0 only with a valid address, so one that fails this check
                 // leaves the adapter's addressing as it was.
-                if (ep.IsMatch(textBoxIP.Text))
+                if (ipAddressPattern.IsMatch(textBoxIP.Text))
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\EnableDHCP", 0);
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\IpAddress", textBoxIP.Text, 64);
@@ -668,7 +668,7 @@ namespace Brivanor_Utility_for_PXA270
 
 
                 }
-                if (ep.IsMatch(textBoxMask.Text))
+                if (ipAddressPattern.IsMatch(textBoxMask.Text))
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\Subnetmask", textBoxMask.Text, 64);
                 }
@@ -688,7 +688,7 @@ namespace Brivanor_Utility_for_PXA270
 
 
                 }
-                if (ep.IsMatch(textBoxGate.Text))
+                if (ipAddressPattern.IsMatch(textBoxGate.Text))
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\DefaultGateway", textBoxGate.Text, 64);
                 }
@@ -708,7 +708,7 @@ namespace Brivanor_Utility_for_PXA270
 
 
                 }
-                if (ep.IsMatch(textBoxDNS.Text))
+                if (ipAddressPattern.IsMatch(textBoxDNS.Text))
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN1\\Parms\\TcpIp\\DNS", textBoxDNS.Text, 64);
                 }
@@ -748,7 +748,7 @@ namespace Brivanor_Utility_for_PXA270
             {
                 // Same order as the first adapter: the EnableDHCP value of 0 is written with a
                 // valid address, and each of the four fields is checked and written on its own.
-                if (ep.IsMatch(textBoxIP2.Text))
+                if (ipAddressPattern.IsMatch(textBoxIP2.Text))
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\EnableDHCP", 0);
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\IpAddress", textBoxIP2.Text, 64);
@@ -769,7 +769,7 @@ namespace Brivanor_Utility_for_PXA270
 
 
                 }
-                if (ep.IsMatch(textBoxMask2.Text))
+                if (ipAddressPattern.IsMatch(textBoxMask2.Text))
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\Subnetmask", textBoxMask2.Text, 64);
                 }
@@ -789,7 +789,7 @@ namespace Brivanor_Utility_for_PXA270
 
 
                 }
-                if (ep.IsMatch(textBoxGate2.Text))
+                if (ipAddressPattern.IsMatch(textBoxGate2.Text))
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DefaultGateway", textBoxGate2.Text, 64);
                 }
@@ -809,7 +809,7 @@ namespace Brivanor_Utility_for_PXA270
 
 
                 }
-                if (ep.IsMatch(textBoxDNS2.Text))
+                if (ipAddressPattern.IsMatch(textBoxDNS2.Text))
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DNS", textBoxDNS2.Text, 64);
                 }

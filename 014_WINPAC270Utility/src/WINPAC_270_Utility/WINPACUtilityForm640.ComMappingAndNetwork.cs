@@ -535,7 +535,7 @@ namespace WINPAC_270_Utility
 
         }
         /// <summary>
-        /// Static mode writes each field that passes ep. DHCP mode deletes the TcpIp value and sets
+        /// Static mode writes each field that passes ipAddressPattern. DHCP mode deletes the TcpIp value and sets
         /// EnableDHCP to 1. The driver keys are rebuilt in both cases.
         /// </summary>
         private void btn8135Set_Click(object sender, EventArgs e)
@@ -544,11 +544,11 @@ namespace WINPAC_270_Utility
             {
                 // EnableDHCP is written as 0 only with a valid IP. Another field rejected below
                 // does not undo it.
-                if (ep.IsMatch(txt8135_IP.Text))
+                if (ipAddressPattern.IsMatch(txt8135_IP.Text))
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\EnableDHCP", 0);
-                    Match Mc = ep.Match(txt8135_IP.Text);
-                    // The box is replaced with only the part ep matched, and that text is what
+                    Match Mc = ipAddressPattern.Match(txt8135_IP.Text);
+                    // The box is replaced with only the part ipAddressPattern matched, and that text is what
                     // gets stored.
                     txt8135_IP.Text = Mc.ToString();
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\IpAddress", txt8135_IP.Text, txt8135_IP.Text.Length);
@@ -566,9 +566,9 @@ namespace WINPAC_270_Utility
                     else if (result == DialogResult.Cancel)
                         tabControl.Focus();
                 }
-                if (ep.IsMatch(txt8135_Mask.Text))
+                if (ipAddressPattern.IsMatch(txt8135_Mask.Text))
                 {
-                    Match Mc = ep.Match(txt8135_Mask.Text);
+                    Match Mc = ipAddressPattern.Match(txt8135_Mask.Text);
                     txt8135_Mask.Text = Mc.ToString();
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\Subnetmask", txt8135_Mask.Text, txt8135_Mask.Text.Length);
                 }
@@ -583,9 +583,9 @@ namespace WINPAC_270_Utility
                     else if (result == DialogResult.Cancel)
                         tabControl.Focus();
                 }
-                if (ep.IsMatch(txt8135_Gateway.Text))
+                if (ipAddressPattern.IsMatch(txt8135_Gateway.Text))
                 {
-                    Match Mc = ep.Match(txt8135_Gateway.Text);
+                    Match Mc = ipAddressPattern.Match(txt8135_Gateway.Text);
                     txt8135_Gateway.Text = Mc.ToString();
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DefaultGateway", txt8135_Gateway.Text, txt8135_Gateway.Text.Length);
                 }
@@ -595,9 +595,9 @@ namespace WINPAC_270_Utility
                     // rather than skipped.
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\DefaultGateway", "", 20);
                 }
-                if (ep.IsMatch(txt8135_DNS.Text))
+                if (ipAddressPattern.IsMatch(txt8135_DNS.Text))
                 {
-                    Match Mc = ep.Match(txt8135_DNS.Text);
+                    Match Mc = ipAddressPattern.Match(txt8135_DNS.Text);
                     txt8135_DNS.Text = Mc.ToString();
                     // DNS is written with a fixed length of 20, not the text length as the other
                     // fields use.
@@ -708,10 +708,10 @@ namespace WINPAC_270_Utility
         {
             if (rbnDirAssign_IP2.Checked == true)
             {
-                if (ep.IsMatch(txtLAN2_IP.Text))
+                if (ipAddressPattern.IsMatch(txtLAN2_IP.Text))
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\" + "Parms\\TcpIp\\EnableDHCP", 0);
-                    Match Mc = ep.Match(txtLAN2_IP.Text);
+                    Match Mc = ipAddressPattern.Match(txtLAN2_IP.Text);
                     txtLAN2_IP.Text = Mc.ToString();
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\IpAddress", txtLAN2_IP.Text, txtLAN2_IP.Text.Length);
                 }
@@ -726,9 +726,9 @@ namespace WINPAC_270_Utility
                     else if (result == DialogResult.Cancel)
                         tabControl.Focus();
                 }
-                if (ep.IsMatch(txtLAN2_Mask.Text))
+                if (ipAddressPattern.IsMatch(txtLAN2_Mask.Text))
                 {
-                    Match Mc = ep.Match(txtLAN2_Mask.Text);
+                    Match Mc = ipAddressPattern.Match(txtLAN2_Mask.Text);
                     txtLAN2_Mask.Text = Mc.ToString();
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\Subnetmask", txtLAN2_Mask.Text, txtLAN2_Mask.Text.Length);
                 }
@@ -743,9 +743,9 @@ namespace WINPAC_270_Utility
                     else if (result == DialogResult.Cancel)
                         tabControl.Focus();
                 }
-                if (ep.IsMatch(txtLAN2_Gateway.Text))
+                if (ipAddressPattern.IsMatch(txtLAN2_Gateway.Text))
                 {
-                    Match Mc = ep.Match(txtLAN2_Gateway.Text);
+                    Match Mc = ipAddressPattern.Match(txtLAN2_Gateway.Text);
                     txtLAN2_Gateway.Text = Mc.ToString();
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DefaultGateway", txtLAN2_Gateway.Text, txtLAN2_Gateway.Text.Length);
                 }
@@ -753,9 +753,9 @@ namespace WINPAC_270_Utility
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DefaultGateway", "", 20);
                 }
-                if (ep.IsMatch(txtLAN2_DNS.Text))
+                if (ipAddressPattern.IsMatch(txtLAN2_DNS.Text))
                 {
-                    Match Mc = ep.Match(txtLAN2_DNS.Text);
+                    Match Mc = ipAddressPattern.Match(txtLAN2_DNS.Text);
                     txtLAN2_DNS.Text = Mc.ToString();
                     // DNS here uses the text length, unlike the 8135 DNS write.
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\LAN2\\Parms\\TcpIp\\DNS", txtLAN2_DNS.Text, txtLAN2_DNS.Text.Length);

@@ -32,10 +32,10 @@ namespace WINPAC_270_Utility
                 // and the remaining fields are still written.
                 Match m;
 
-                if (ep.IsMatch(textBoxIP.Text))
+                if (ipAddressPattern.IsMatch(textBoxIP.Text))
                {
                     SetReg(@"HKEY_LOCAL_MACHINE\Comm\LAN1\Parms\TcpIp\EnableDHCP", 0);
-                    m = ep.Match(textBoxIP.Text);
+                    m = ipAddressPattern.Match(textBoxIP.Text);
                     // Only the matched part is kept, so text around a valid address is dropped
                     // before it is stored.
                     textBoxIP.Text= m.ToString();
@@ -62,9 +62,9 @@ namespace WINPAC_270_Utility
 
                 }
 
-                if (ep.IsMatch(textBoxMask.Text))
+                if (ipAddressPattern.IsMatch(textBoxMask.Text))
                {
-                   m = ep.Match(textBoxMask.Text);
+                   m = ipAddressPattern.Match(textBoxMask.Text);
                    textBoxMask.Text = m.ToString();
                    SetReg(@"HKEY_LOCAL_MACHINE\Comm\LAN1\Parms\TcpIp\Subnetmask", textBoxMask.Text, textBoxMask.Text.Length);
                }
@@ -87,9 +87,9 @@ namespace WINPAC_270_Utility
 
                 }
 
-                if (ep.IsMatch(textBoxGate.Text))
+                if (ipAddressPattern.IsMatch(textBoxGate.Text))
                {
-                    m = ep.Match(textBoxGate.Text);
+                    m = ipAddressPattern.Match(textBoxGate.Text);
                     textBoxGate.Text = m.ToString();
                     SetReg(@"HKEY_LOCAL_MACHINE\Comm\LAN1\Parms\TcpIp\DefaultGateway", textBoxGate.Text, textBoxGate.Text.Length);
                }
@@ -100,9 +100,9 @@ namespace WINPAC_270_Utility
                     SetReg(@"HKEY_LOCAL_MACHINE\Comm\LAN1\Parms\TcpIp\DefaultGateway", "", 20);
                 }
 
-                if (ep.IsMatch(textBoxDNS.Text))
+                if (ipAddressPattern.IsMatch(textBoxDNS.Text))
                {
-                    m = ep.Match(textBoxDNS.Text);
+                    m = ipAddressPattern.Match(textBoxDNS.Text);
                     textBoxDNS.Text = m.ToString();
                    SetReg(@"HKEY_LOCAL_MACHINE\Comm\LAN1\Parms\TcpIp\DNS", textBoxDNS.Text, textBoxDNS.Text.Length);
                }
