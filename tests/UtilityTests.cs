@@ -28,8 +28,8 @@ public partial class UtilityTests
     }
 
     // Runs the job answering each message box with Yes (also those of other threads) until only the
-    // utility is open; the texts of the boxes are returned.
-    static List<string> Yes(Action job)
+    // utility is open and at least the given number of boxes was answered; their texts are returned.
+    static List<string> Yes(Action job, int boxes = 0)
     {
         List<string> shown = new List<string>();
         using (System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 200 })
@@ -43,7 +43,7 @@ public partial class UtilityTests
             };
             t.Start();
             job();
-            for (int i = 0; i < 50 && Application.OpenForms.Cast<Form>().Any(f => !(f is WINPACUtilityForm320)); i++) { Application.DoEvents(); Thread.Sleep(100); }
+            for (int i = 0; i < 50 && (shown.Count < boxes || Application.OpenForms.Cast<Form>().Any(f => !(f is WINPACUtilityForm320))); i++) { Application.DoEvents(); Thread.Sleep(100); }
         }
         return shown;
     }
@@ -134,7 +134,9 @@ public partial class UtilityTests
         using (WINPACUtilityForm320 f = Open())
         {
             int logged = Device.Log.Length;
-            Yes(() => Forms.Call(f, "menuSaveAndReboot_Click"));
+            // The second box comes from a thread of its own: answered here, it is left to no later test.
+            Assert.Equal(new[] { "Would you like to save the settings and reboot the device?", "It will take several seconds to save your settings to the registry." },
+                Yes(() => Forms.Call(f, "menuSaveAndReboot_Click"), 2).Distinct());
             Assert.Equal("pac_RegSave HKEY_LOCAL_MACHINE\npac_Reboot\n", Device.Log.Substring(logged));
         }
     }
