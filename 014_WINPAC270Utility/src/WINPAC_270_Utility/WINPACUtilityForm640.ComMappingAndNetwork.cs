@@ -535,8 +535,8 @@ namespace WINPAC_270_Utility
 
         }
         /// <summary>
-        /// Static mode writes each field that passes ipAddressPattern. DHCP mode deletes the TcpIp value and sets
-        /// EnableDHCP to 1. The driver keys are rebuilt in both cases.
+        /// Static mode writes each field that passes ipAddressPattern. DHCP mode deletes the TcpIp
+        /// value and sets EnableDHCP to 1. The driver keys are rebuilt in both cases.
         /// </summary>
         private void btn8135Set_Click(object sender, EventArgs e)
         {
@@ -548,8 +548,8 @@ namespace WINPAC_270_Utility
                 {
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\EnableDHCP", 0);
                     Match Mc = ipAddressPattern.Match(txt8135_IP.Text);
-                    // The box is replaced with only the part ipAddressPattern matched, and that text is what
-                    // gets stored.
+                    // The box is replaced with only the part ipAddressPattern matched, and that text
+                    // is what gets stored.
                     txt8135_IP.Text = Mc.ToString();
                     SetReg("HKEY_LOCAL_MACHINE\\Comm\\8135\\Parms\\TcpIp\\IpAddress", txt8135_IP.Text, txt8135_IP.Text.Length);
                 }
